@@ -1,0 +1,6 @@
+namespace Norrerex.Sit.Mobile.Modals.NoInternet
+{
+    public partial class NoInternetModal : global::Rg.Plugins.Popup.Pages.PopupPage
+    {
+    }
+}

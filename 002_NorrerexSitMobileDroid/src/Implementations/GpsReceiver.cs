@@ -1,0 +1,29 @@
+using Android.App;
+using Android.Content;
+using Android.Locations;
+using Plugin.CurrentActivity;
+using Xamarin.Forms;
+
+namespace Norrerex.Sit.Mobile.Droid.Implementations
+{
+    [BroadcastReceiver(Enabled = true, Exported = true)]
+    [IntentFilter(new[] { Intent.ActionProviderChanged })]
+    public class GpsReceiver : BroadcastReceiver
+    {
+        public GpsReceiver()
+        {
+            SendGpsProviderStatut();
+        }
+
+        public override void OnReceive(Context context, Intent intent)
+        {
+            SendGpsProviderStatut();
+        }
+
+        private void SendGpsProviderStatut()
+        {
+            MessagingCenter.Send(LocationManager.FromContext(CrossCurrentActivity.Current.AppContext)
+                .IsProviderEnabled(LocationManager.GpsProvider).ToString(), "BroadcastReceiver");
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using Android.Gms.Common.Apis;
+using Android.Gms.Location;
+using Norrerex.Sit.Mobile.Services.Interfaces;
+using Plugin.CurrentActivity;
+
+namespace Norrerex.Sit.Mobile.Droid.Implementations
+{
+    public class LocationSettings : ILocationSettings
+    {
+        public LocationSettings()
+        {
+        }
+
+        public void DisplayLocationSettingsRequest()
+        {
+            GoogleApiClient googleApiClient = new GoogleApiClient.Builder(CrossCurrentActivity.Current.AppContext)
+                .AddApi(LocationServices.API).Build();
+            googleApiClient.Connect();
+
+            LocationRequest locationRequest = LocationRequest.Create();
+            locationRequest.SetPriority(LocationRequest.PriorityHighAccuracy);
+            locationRequest.SetInterval(10000);
+            locationRequest.SetFastestInterval(5000);
+            LocationSettingsRequest.Builder builder = new LocationSettingsRequest.Builder().AddLocationRequest(locationRequest);
+            builder.SetAlwaysShow(true);
+
+            var result = LocationServices.GetSettingsClient(CrossCurrentActivity.Current.Activity);
+
+            result.CheckLocationSettings(builder.Build()).AddOnFailureListener(CrossCurrentActivity.Current.Activity, new StartLocationUpdatesOnFailureListener { Activity = CrossCurrentActivity.Current.Activity });
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Android.Views;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace Norrerex.Sit.Mobile.Droid.Renderer
+{
+    public class CustomDetailPageContainer : ViewRenderer
+    {
+        public override bool OnInterceptTouchEvent(MotionEvent e)
+        {
+            OnTouchEvent(e);
+
+            return base.OnInterceptHoverEvent(e);
+        }
+    }
+}

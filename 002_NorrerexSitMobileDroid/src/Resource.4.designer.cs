@@ -1,0 +1,29 @@
+namespace Norrerex.Sit.Mobile.Droid {
+	
+	
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.0.0.73")]
+	public partial class Resource {
+		
+		public partial class Styleable {
+			
+			private Styleable() {
+			}
+		}
+		
+		public partial class Xml {
+			
+			// aapt resource value: 0x7f120000
+			public const int image_share_filepaths = 2131886080;
+			
+			// aapt resource value: 0x7f120001
+			public const int xamarin_essentials_fileprovider_file_paths = 2131886081;
+			
+			static Xml() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Xml() {
+			}
+		}
+	}
+}

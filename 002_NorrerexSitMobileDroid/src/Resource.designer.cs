@@ -1,0 +1,17 @@
+#pragma warning disable 1591
+
+namespace Norrerex.Sit.Mobile.Droid {
+    
+    
+    /// <summary>
+    ///  Helper class that contains resource ID values
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.0.0.73")]
+    public partial class Resource {
+        static Resource() {
+            Android.Runtime.ResourceIdManager.UpdateIdValues();
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using Norrerex.Sit.Mobile.Commun.Constantes.Enumerations;
+
+namespace Norrerex.Sit.Mobile.Commun.AppMobile
+{
+    public class ListApiMessages : List<ApiMessage>
+    {
+        /// <summary>
+        /// True when any message has the given error type.
+        /// </summary>
+        public bool Contain(ErrorTypes x)
+        {
+            return Exists(message => message.ErrorTypes == x);
+        }
+    }
+}
