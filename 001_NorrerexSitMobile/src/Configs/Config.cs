@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reactive.Subjects;
 using System.Reflection;
-using Norrerex.Sit.Mobile.Configs.Interfaces;
 using Newtonsoft.Json;
 
 namespace Norrerex.Sit.Mobile.Configs

@@ -1,4 +1,3 @@
-using Norrerex.Sit.Mobile.Commun.Constantes.Enumerations;
 using Newtonsoft.Json;
 
 namespace Norrerex.Sit.Mobile.Commun.AppMobile

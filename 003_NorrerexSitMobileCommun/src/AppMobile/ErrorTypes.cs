@@ -10,6 +10,7 @@ namespace Norrerex.Sit.Mobile.Commun.AppMobile
         InternalError = 500,
         ServerDown = 400,
         NoAds = 1,
-        VersionError = 2
+        VersionError = 2,
+        Information = 0
     }
 }

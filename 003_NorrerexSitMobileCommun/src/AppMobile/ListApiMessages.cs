@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Norrerex.Sit.Mobile.Commun.Constantes.Enumerations;
 
 namespace Norrerex.Sit.Mobile.Commun.AppMobile
 {

@@ -3,7 +3,6 @@ using Microsoft.AppCenter.Analytics;
 using Norrerex.Sit.Mobile.Autofac;
 using Norrerex.Sit.Mobile.Commun.AppMobile;
 using Norrerex.Sit.Mobile.Configs;
-using Norrerex.Sit.Mobile.Interfaces;
 using Norrerex.Sit.Mobile.Modals.Notification;
 using Norrerex.Sit.Mobile.Services.Interfaces;
 using Newtonsoft.Json;

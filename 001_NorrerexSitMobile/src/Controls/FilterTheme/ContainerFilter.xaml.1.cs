@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Norrerex.Sit.Mobile.Assets;
 using Norrerex.Sit.Mobile.Commun.AppMobile;
 using Norrerex.Sit.Mobile.Controls.ApiState;
-using Norrerex.Sit.Mobile.Utils;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -256,7 +256,7 @@ namespace Norrerex.Sit.Mobile.Controls.Maps
 
             // Bounds built from the four visible corners; DrawCircles filters with it, so it must
             // be set before that call.
-            _bounds = Bounds.FromPositions(positions);
+            _bounds = Xamarin.Forms.GoogleMaps.Bounds.FromPositions(positions);
 
             DrawCircles();
 

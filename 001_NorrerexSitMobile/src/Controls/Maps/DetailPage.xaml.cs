@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Reactive.Linq;
 
@@ -19,7 +18,6 @@ using Norrerex.Sit.Mobile.Helpers;
 using Norrerex.Sit.Mobile.Services.Interfaces;
 using Norrerex.Sit.Mobile.ViewModels.Detail;
 using Norrerex.Sit.Mobile.Views.Flyout;
-using Norrerex.Sit.Mobile.Views.Maps;
 
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -205,13 +203,13 @@ namespace Norrerex.Sit.Mobile.Controls.Maps
             InitializeComponent();
             // Pushes the sheet a full screen height down so it starts offscreen before any snap
             // event positions it.
-            TranslateTo(0, DeviceDisplay.MainDisplayInfo.Height);
+            this.TranslateTo(0, DeviceDisplay.MainDisplayInfo.Height);
             _serverService = Container.Resolve<IServerService>();
             _themeHelper = Container.Resolve<IThemeHelper>();
             CardsItems = new ObservableCollection<ContentView>();
             // The handler is attached to a static event and never detached, so the event keeps
             // this view alive.
-            Flyout.BackButtonPressedEvent += BackButtonPressedEvent;
+            Views.Flyout.Flyout.BackButtonPressedEvent += BackButtonPressedEvent;
         }
 
         #endregion

@@ -36,7 +36,7 @@ namespace Norrerex.Sit.Mobile.Entities.Listes
                                                                  conditionRoutiere.VisibilityColor.Green,
                                                                  conditionRoutiere.VisibilityColor.Blue,
                                                                  (255 * conditionRoutiere.VisibilityColor.AlphaPercentage) / 100),
-                        ZIndex = ZIndexer.GetZIndex(LayerEnum.Transparents),
+                        ZIndex = ZIndexer.GetZIndex(LayerEnum.PointVisibilite),
                         StrokeWidth = 1,
                         StrokeColor = Xamarin.Forms.Color.Black
                     };

@@ -54,8 +54,8 @@ namespace Norrerex.Sit.Mobile.Entities.Listes
                         // icon.
                         var newPin = new Pin
                         {
-                            Position = new Position(picto.Position.Longitude, picto.Position.Latitude),
-                            ZIndex = ZIndexer.GetZIndex(LayerEnum.Evenements),
+                            Position = new Position(picto.Position.Latitude, picto.Position.Longitude),
+                            ZIndex = ZIndexer.GetZIndex(LayerEnum.AvertissementPicto),
                             Icon = dictionaryBitmapDescriptor[picto.TypePicto],
                             Label = string.Empty,
                             Address = picto.TypePicto + picto.Id,

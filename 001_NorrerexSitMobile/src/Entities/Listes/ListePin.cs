@@ -29,7 +29,7 @@ namespace Norrerex.Sit.Mobile.Entities.Listes
                         Position = new Position(picto.Position.Latitude, picto.Position.Longitude),
                         Icon = bitmapDescriptorDictionary[picto.TypePicto],
                         Tag = new PinTag(picto.TypePicto, picto.Id),
-                        ZIndex = ZIndexer.GetZIndex(LayerEnum.Pictogrammes)
+                        ZIndex = ZIndexer.GetZIndex(LayerEnum.Picto)
                     };
 
                     AddInformation(picto.Categorie, newPin);

@@ -13,7 +13,7 @@ namespace Norrerex.Sit.Mobile.Modals.NoGpsSetting
             {
                 // Awaited first, so the settings UI opens only after the popup has gone; if
                 // removal throws, the settings are never shown.
-                await modalService.RemoveModalAsync(typeof(NoGpsSettingModal), shouldAnimate: true);
+                await modalService.RemoveModalAsync(typeof(NoGpsSettingModal), animate: true);
                 xamarinEssentials.ShowSettingsUI();
             });
         }

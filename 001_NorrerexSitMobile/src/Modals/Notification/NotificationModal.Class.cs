@@ -13,7 +13,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Norrerex.Sit.Mobile.Assets;
 using static Norrerex.Sit.Mobile.Assets.AppResources;
-using Constantes = Norrerex.Sit.Mobile.Commun.Constantes.Constantes;
 using Norrerex.Sit.Mobile.Commun.AppMobile;
 using System.Windows.Input;
 using Norrerex.Sit.Mobile.ViewModels;

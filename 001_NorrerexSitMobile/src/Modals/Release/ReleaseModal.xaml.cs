@@ -2,10 +2,8 @@ using Autofac;
 using Norrerex.Sit.Mobile.Autofac;
 using Norrerex.Sit.Mobile.Commun.AppMobile;
 using Norrerex.Sit.Mobile.Commun.Constantes;
-using Norrerex.Sit.Mobile.Helper;
 using Norrerex.Sit.Mobile.Modals.Release;
 using Rg.Plugins.Popup.Pages;
-using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -34,7 +34,7 @@ namespace Norrerex.Sit.Mobile.Modals.Snackbar
                     // Removes by type rather than by this instance, so whichever SnackBarModal the
                     // service holds is closed. The returned task is not awaited, so any failure is
                     // not observed here.
-                    _modalService.RemoveModalAsync(typeof(SnackBarModal), useAnimation: true);
+                    _modalService.RemoveModalAsync(typeof(SnackBarModal), animate: true);
 
                     // Returning false makes the timer fire once; returning true would repeat the
                     // close every period.

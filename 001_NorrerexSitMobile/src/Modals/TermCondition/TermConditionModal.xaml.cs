@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using Norrerex.Sit.Mobile.Autofac;
 using Rg.Plugins.Popup.Pages;

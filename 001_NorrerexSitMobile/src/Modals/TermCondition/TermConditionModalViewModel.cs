@@ -23,7 +23,7 @@ namespace Norrerex.Sit.Mobile.Modals.TermCondition
             AcceptCommand = new Command(async () => await Accept());
             // The terms URL arrives asynchronously. The web view source stays null until the
             // server reply sets Url.
-            serverService.Get<Url>(Constantes.ApiRouteTermeGeneral, needHeader: true, needHandleRoute: true)
+            serverService.Get<Url>(Constantes.ApiRouteTermeGeneral, true, true)
                 .Subscribe(url =>
                 {
                     Url = url.Data.UrlServer;

@@ -5,6 +5,7 @@ using Norrerex.Sit.Mobile.Entities.Map;
 using Norrerex.Sit.Mobile.Entities.Tag;
 using Norrerex.Sit.Mobile.Extensions;
 using Norrerex.Sit.Mobile.Services.Interfaces;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Subjects;

@@ -97,8 +97,8 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
                         var apiResponse = JsonConvert.DeserializeObject<ApiResponse<T>>(response);
                         // The HTTP status alone is not taken as success: a 200 body whose messages
                         // carry a server or bad-request error is also treated as a failure.
-                        if (apiResponse.ListApiMessages.Contain(ErrorTypes.InternalServerError) ||
-                            apiResponse.ListApiMessages.Contain(ErrorTypes.BadRequest))
+                        if (apiResponse.ListApiMessages.Contain(ErrorTypes.InternalError) ||
+                            apiResponse.ListApiMessages.Contain(ErrorTypes.ServerDown))
                             throw new ServerException(apiResponse.ListApiMessages);
                         if (cacheStrategy)
                             _barrel.Add(self, apiResponse.Data, TimeSpan.FromDays(90));
@@ -246,13 +246,13 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
                 // one snackbar until the pause below ends.
                 await Task.Run(async () =>
                 {
-                    if (listApiMessages.Contain(ErrorTypes.BadRequest))
+                    if (listApiMessages.Contain(ErrorTypes.ServerDown))
                         await _modalService.PushModalAsync(new SnackBarModal(AppResources.SlowServer,
                             Constantes.SnackBarDuration, Color.IndianRed, LayoutOptions.End));
 
-                    else if (listApiMessages.Contain(ErrorTypes.InternalServerError) || listApiMessages.Contain(ErrorTypes.ObjectNotFound))
+                    else if (listApiMessages.Contain(ErrorTypes.InternalError) || listApiMessages.Contain(ErrorTypes.FileNotFound))
                         await _modalService.PushModalAsync(new SnackBarModal(AppResources.ServiceUnavailable,
-                            duration: Constantes.SnackBarDuration, color: Color.Gray));
+                            Constantes.SnackBarDuration, Color.Gray, LayoutOptions.End));
 
                     // Holds the semaphore for TimeBeforeMessage after the notice is pushed, so no
                     // new notice can appear during that time.

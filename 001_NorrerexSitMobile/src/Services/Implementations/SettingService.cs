@@ -134,7 +134,7 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
                 // Reads the property back after the save, so these fields come from the newly
                 // stored model and not from the value passed in.
                 Analytics.TrackEvent("NotificationsModel", new Dictionary<string, string> {
-                    { EventsConstantes.JsonValue, JsonConvert.SerializeObject(new { NotificationsModel.IsGeneralNotifcationsEnabled, NotificationsModel.IsWarningsNotifcationsEnabled, NotificationsModel.IsRoadworksNotifcationsEnabled, NotificationsModel.StartTime.Hours, NotificationsModel.EndTime.Hours }) }
+                    { EventsConstantes.JsonValue, JsonConvert.SerializeObject(new { NotificationsModel.IsGeneralNotifcationsEnabled, NotificationsModel.IsWarningsNotifcationsEnabled, NotificationsModel.IsRoadworksNotifcationsEnabled, StartTime = NotificationsModel.StartTime.Hours, EndTime = NotificationsModel.EndTime.Hours }) }
                 });
             }
         }

@@ -12,8 +12,6 @@ using Xamarin.Forms.GoogleMaps;
 using System.Reactive;
 using System.Reactive.Linq;
 using Norrerex.Sit.Mobile.Extensions;
-using FFImageLoading.Forms;
-using FFImageLoading.Cache;
 using Norrerex.Sit.Mobile.Configs;
 using Plugin.Settings;
 using Xamarin.Forms;

@@ -11,7 +11,6 @@ using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
 using MonkeyCache;
 using Norrerex.Sit.Mobile.Commun.AppMobile;
-using Norrerex.Sit.Mobile.Commun.Utils;
 using Norrerex.Sit.Mobile.Configs;
 using Norrerex.Sit.Mobile.Modals.Advertisement;
 using Norrerex.Sit.Mobile.Modals.Release;
@@ -110,6 +109,8 @@ namespace Norrerex.Sit.Mobile.ViewModels.Flyout
                     Shell.Current.FlyoutIsPresented = false;
                 },
                 url => url != null);
+
+            FlyoutLoadedCommand = new Command(() => GetPdfUrls(_serverService));
         }
 
         // ReSharper disable once IdentifierTypo
@@ -133,6 +134,8 @@ namespace Norrerex.Sit.Mobile.ViewModels.Flyout
                 OnPropertyChanged(nameof(LegendUrl));
             }
         }
+
+        public ICommand FlyoutLoadedCommand { get; set; }
 
         public ICommand OpenMailCommand { get; set; }
 
@@ -167,7 +170,7 @@ namespace Norrerex.Sit.Mobile.ViewModels.Flyout
 
             // Both the update modal and the cache purge are skipped when the response holds a
             // high-level error, so response.Data is only read on a successful call.
-            if (!response.ListApiMessages.Contain(ErrorTypes.HighgError))
+            if (!response.ListApiMessages.Contain(ErrorTypes.VersionError))
             {
                 if (response.Data.UpdateAvailable)
                 {
@@ -268,7 +271,7 @@ namespace Norrerex.Sit.Mobile.ViewModels.Flyout
             // An ad shows only when its request had no ad error, more than 3 days have passed
             // since the last one, and it is not the first start. For example, last shown on day 1
             // at 10:00 means none before day 4 after 10:00.
-            if (!apiResponse.ListApiMessages.Contain(ErrorTypes.MobileAdError) &&
+            if (!apiResponse.ListApiMessages.Contain(ErrorTypes.NoAds) &&
                 _settingService.LastAdShowed.AddDays(3) < DateTime.Now &&
                 !_settingService.IsFirstStart)
             {

@@ -1,4 +1,3 @@
-using FFImageLoading.Helpers;
 using Norrerex.Sit.Mobile.Configs;
 using Norrerex.Sit.Mobile.Common;
 using Norrerex.Sit.Mobile.Helpers;
@@ -52,7 +51,7 @@ namespace Norrerex.Sit.Mobile.ViewModels.Notifications
             // Preferences are sent only when the app goes to the background, not on each change.
             _config.AppState.Subscribe(async state => 
             {
-                if (state == State.Background)
+                if (state == State.Sleeping)
                 {
                     await Save();
                 }

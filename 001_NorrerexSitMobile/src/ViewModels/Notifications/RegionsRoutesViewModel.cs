@@ -1,4 +1,3 @@
-using FFImageLoading.Helpers;
 using Norrerex.Sit.Mobile.Commun.AppMobile;
 using Norrerex.Sit.Mobile.Common;
 using Norrerex.Sit.Mobile.Configs;

@@ -1,16 +1,12 @@
 using System.Diagnostics.CodeAnalysis;
 using Norrerex.Sit.Mobile.Controls.Flyout;
-using Norrerex.Sit.Mobile.Models.Flyout;
 using Norrerex.Sit.Mobile.ViewModels.Flyout;
-using Norrerex.Sit.Mobile.Views.Installations;
-using Questionnaires.Features.Questionnaires.Views;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace Norrerex.Sit.Mobile.Views.Flyout
 {
-    [ExcludeFromCodeCoverage]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Flyout : Shell
     {
         private static DataTemplate CreateCustomItemTemplate()
@@ -54,5 +50,26 @@ namespace Norrerex.Sit.Mobile.Views.Flyout
             mailItem.SetBinding(MenuItem.CommandProperty, nameof(FlyoutViewModel.OpenMailCommand));
             webSiteItem.SetBinding(MenuItem.CommandProperty, nameof(FlyoutViewModel.OpenWebSiteCommand));
         }
+
+        /// <summary>
+        /// The template loaders that InitializeComponent hands to each DataTemplate: each builds
+        /// its row from one of the templates above.
+        /// </summary>
+        private abstract class TemplateLoader
+        {
+            public object[] parentValues;
+            public Flyout root;
+
+            protected abstract DataTemplate Create();
+
+            public object LoadDataTemplate() => Create().CreateContent();
+        }
+
+        private class ShellItemTemplate : TemplateLoader { protected override DataTemplate Create() => CreateCustomItemTemplate(); }
+        private class FlyoutItemTemplate : TemplateLoader { protected override DataTemplate Create() => CreateEmptyItemTemplate(); }
+        private class LegendMenuItemTemplate : TemplateLoader { protected override DataTemplate Create() => root.CreateLegendItemTemplate("LegendTitle"); }
+        private class UserGuideMenuItemTemplate : TemplateLoader { protected override DataTemplate Create() => root.CreateLegendItemTemplate("UserGuideTitle"); }
+        private class ContactUsMenuItemTemplate : TemplateLoader { protected override DataTemplate Create() => new DataTemplate(root.DataTemplateHeader); }
+        private class WebsiteMenuItemTemplate : TemplateLoader { protected override DataTemplate Create() => root.CreateWebsiteItemTemplate(); }
     }
 }

@@ -1,25 +1,13 @@
 using Norrerex.Sit.Mobile.Resources;
-using Norrerex.Sit.Mobile.Views.MenuPages;
 using System.Diagnostics.CodeAnalysis;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace Norrerex.Sit.Mobile.Views.Flyout
 {
-    [ExcludeFromCodeCoverage]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Flyout : Shell
     {
-        public Flyout()
-        {
-            InitializeComponent();
-            // These route names are what Shell navigation uses to reach each page.
-            Routing.RegisterRoute("homepage", typeof(HomePage));
-            Routing.RegisterRoute("map", typeof(Map.Map));
-            Routing.RegisterRoute("settings", typeof(SettingsPage));
-        }
-
-        private DataTemplate CreateLegendItemTemplate()
+        private DataTemplate CreateLegendItemTemplate(string title)
         {
             // The factory runs once per row, so each row builds its own grid and labels and
             // repeats the resource lookups.
@@ -34,7 +22,7 @@ namespace Norrerex.Sit.Mobile.Views.Flyout
 
                 var iconLabel = new Label
                 {
-                    FontFamily = (string)FindResource("FontAwesomeSolid"),
+                    FontFamily = (string)(OnPlatform<string>)FindResource("FontAwesomeSolid"),
                     FontSize = Device.GetNamedSize(NamedSize.Medium, typeof(Label)),
                     VerticalOptions = LayoutOptions.Center,
                     HorizontalOptions = LayoutOptions.Center
@@ -51,8 +39,8 @@ namespace Norrerex.Sit.Mobile.Views.Flyout
                     FontAttributes = FontAttributes.Bold,
                     VerticalOptions = LayoutOptions.Center
                 };
-                // The title comes from the "LegendTitle" translation key, not from the bound item.
-                var translate = new TranslateExtension { Text = "LegendTitle" };
+                // The title comes from the given translation key, not from the bound item.
+                var translate = new TranslateExtension { Text = title };
                 titleLabel.SetBinding(Label.TextProperty, ((IMarkupExtension<BindingBase>)translate).ProvideValue(null));
                 Grid.SetColumn(titleLabel, 1);
                 grid.Children.Add(titleLabel);
@@ -60,7 +48,7 @@ namespace Norrerex.Sit.Mobile.Views.Flyout
                 var chevronLabel = new Label
                 {
                     Text = "\uF35D",
-                    FontFamily = (string)FindResource("FontAwesomeSolid"),
+                    FontFamily = (string)(OnPlatform<string>)FindResource("FontAwesomeSolid"),
                     FontSize = Device.GetNamedSize(NamedSize.Medium, typeof(Label)),
                     HorizontalOptions = LayoutOptions.EndAndExpand,
                     VerticalOptions = LayoutOptions.Center,

@@ -18,14 +18,13 @@ namespace Norrerex.Sit.Mobile.Views.Flyout
             // throws.
             var iconLabel = new Label()
             {
-                FontFamily = (string)App.Current.Resources["FontAwesomeSolid"],
+                FontFamily = (string)(OnPlatform<string>)App.Current.Resources["FontAwesomeSolid"],
                 FontSize = (double)new FontSizeConverter().ConvertFromInvariantString("Medium"),
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.Center
             };
-            // The path resolves against the label's inherited BindingContext, and nameof keeps it
-            // in step if the property is renamed.
-            iconLabel.SetBinding(Label.TextProperty, nameof(FlyoutViewModel.FlyoutIcon));
+            // The path resolves against the label's inherited BindingContext: the row's item.
+            iconLabel.SetBinding(Label.TextProperty, "FlyoutIcon");
             Grid.SetColumn(iconLabel, 0);
 
             var titleLabel = new Label()
@@ -44,7 +43,7 @@ namespace Norrerex.Sit.Mobile.Views.Flyout
             var arrowLabel = new Label()
             {
                 Text = "\uf35d",
-                FontFamily = (string)App.Current.Resources["FontAwesomeSolid"],
+                FontFamily = (string)(OnPlatform<string>)App.Current.Resources["FontAwesomeSolid"],
                 FontSize = (double)new FontSizeConverter().ConvertFromInvariantString("Medium"),
                 HorizontalOptions = LayoutOptions.EndAndExpand,
                 VerticalOptions = LayoutOptions.Center,

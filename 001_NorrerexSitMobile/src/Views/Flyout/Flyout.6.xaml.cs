@@ -6,16 +6,9 @@ using Xamarin.Forms.Xaml;
 
 namespace Norrerex.Sit.Mobile.Views.Flyout
 {
-    [ExcludeFromCodeCoverage]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Flyout : Shell
     {
         #region Constructor
-
-        public Flyout()
-        {
-            InitializeComponent();
-        }
 
         /// <summary>
         /// Menu content loads each time a FlyoutViewModel becomes the binding context, so
@@ -94,10 +87,10 @@ namespace Norrerex.Sit.Mobile.Views.Flyout
         private string GetFontAwesomeSolid()
         {
             if (Resources != null && Resources.TryGetValue("FontAwesomeSolid", out var font))
-                return font as string;
+                return (OnPlatform<string>)font;
 
             if (Application.Current != null && Application.Current.Resources.TryGetValue("FontAwesomeSolid", out var appFont))
-                return appFont as string;
+                return (OnPlatform<string>)appFont;
 
             return null;
         }

@@ -11,7 +11,6 @@ using Norrerex.Sit.Mobile.Commun.AppMobile;
 using Norrerex.Sit.Mobile.Controls.Maps;
 using Norrerex.Sit.Mobile.Event;
 using Norrerex.Sit.Mobile.Services.Interfaces;
-using Norrerex.Sit.Mobile.Util;
 using Norrerex.Sit.Mobile.ViewModels.Map;
 
 namespace Norrerex.Sit.Mobile.Views.Map
