@@ -1,0 +1,16 @@
+// Stand-in for the XamEffects package (not served by NuGet here): the attached touch highlight
+// colour. It is only kept; there is nothing to draw.
+using Xamarin.Forms;
+
+namespace XamEffects
+{
+    public static class TouchEffect
+    {
+        public static readonly BindableProperty ColorProperty =
+            BindableProperty.CreateAttached("Color", typeof(Color), typeof(TouchEffect), Color.Default);
+
+        public static Color GetColor(BindableObject view) => (Color)view.GetValue(ColorProperty);
+
+        public static void SetColor(BindableObject view, Color value) => view.SetValue(ColorProperty, value);
+    }
+}
