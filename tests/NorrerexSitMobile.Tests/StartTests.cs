@@ -1,0 +1,28 @@
+// The app's start, as the phone makes it (host: Phone.Launch = new App(), SendStart()).
+using Norrerex.Sit.Mobile.Host;
+using Norrerex.Sit.Mobile.Modals.TermCondition;
+using Rg.Plugins.Popup.Services;
+using Xunit;
+
+namespace Norrerex.Sit.Mobile.Tests
+{
+    [Collection("App")]
+    public class StartTests
+    {
+        [Fact]
+        public void A_first_start_shows_the_terms_of_use_over_the_map()
+        {
+            Phone.Init();
+            Phone.WipeStorage();
+            UiLoop.Run(() =>
+            {
+                foreach (var popup in PopupNavigation.Instance.PopupStack) PopupNavigation.Instance.RemovePageAsync(popup, false);
+            });
+
+            Phone.Launch();
+
+            Assert.Contains(PopupNavigation.Instance.PopupStack, popup => popup is TermConditionModal);
+            Assert.IsType<Views.Map.Map>(UiLoop.Run(() => Xamarin.Forms.Shell.Current.CurrentPage));
+        }
+    }
+}
