@@ -91,6 +91,13 @@ namespace Norrerex.Sit.Mobile.Controls.Accordion
             if (view is AccordionItemView itemView)
             {
                 itemView.PropertyChanged += ItemViewPropertyChanged;
+
+                // An item that starts open (its element says so) raises OnClick, so the page
+                // fills its content as after a tap.
+                if (itemView.IsOpen)
+                {
+                    itemView.ForceTrigger();
+                }
             }
 
             return view;
