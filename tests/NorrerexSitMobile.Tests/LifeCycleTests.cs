@@ -1,0 +1,279 @@
+// The start-up dialogs and the app's life cycle (App.OnStart/OnSleep/OnResume → FlyoutViewModel),
+// through the host's Phone, Commands and Screen, against the stub server.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Reactive.Threading.Tasks;
+using System.Threading;
+using System.Threading.Tasks;
+using Autofac;
+using MonkeyCache;
+using Newtonsoft.Json.Linq;
+using Norrerex.Sit.Mobile.Assets;
+using Norrerex.Sit.Mobile.Configs;
+using Norrerex.Sit.Mobile.Host;
+using Norrerex.Sit.Mobile.Modals.Advertisement;
+using Norrerex.Sit.Mobile.Modals.NoInternet;
+using Norrerex.Sit.Mobile.Modals.Release;
+using Norrerex.Sit.Mobile.Modals.Snackbar;
+using Norrerex.Sit.Mobile.Modals.TermCondition;
+using Norrerex.Sit.Mobile.Services.Implementations;
+using Norrerex.Sit.Mobile.Services.Interfaces;
+using Norrerex.Sit.Mobile.ViewModels.Flyout;
+using Norrerex.Sit.Mobile.ViewModels.Notifications;
+using Plugin.Permissions;
+using Plugin.Permissions.Abstractions;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Essentials;
+using Xunit;
+using Container = Norrerex.Sit.Mobile.Autofac.Container;
+
+namespace Norrerex.Sit.Mobile.Tests
+{
+    [Collection("App")]
+    public class LifeCycleTests
+    {
+        private sealed class Answers : HttpMessageHandler
+        {
+            private readonly Queue<string> _bodies;
+            public Answers(params string[] bodies) => _bodies = new Queue<string>(bodies);
+
+            protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken token) =>
+                Task.FromResult(new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(_bodies.Dequeue()) });
+        }
+
+        /// <summary>The app started on the phone, after its storage is cleared when fresh; no popup left from before.</summary>
+        private static Commands Start(bool fresh)
+        {
+            Phone.Init();
+            if (fresh) Phone.WipeStorage();
+            ClearPopups();
+            return new Commands(Phone.Launch());
+        }
+
+        private static void ClearPopups() => UiLoop.Run(() =>
+        {
+            foreach (var popup in PopupNavigation.Instance.PopupStack) PopupNavigation.Instance.RemovePageAsync(popup, false);
+        });
+
+        private static bool Shows<T>() => PopupNavigation.Instance.PopupStack.OfType<T>().Any();
+
+        private static bool Shows(string text) => UiLoop.Run(Screen.Read).Lines.Any(line => line.Text == text);
+
+        private static string Printed(Action action)
+        {
+            var output = new StringWriter();
+            var screen = Console.Out;
+            Console.SetOut(output);
+            try { action(); }
+            finally { Console.SetOut(screen); }
+            return output.ToString();
+        }
+
+        [Fact]
+        public void The_terms_show_on_a_first_start_until_accepted()
+        {
+            var phone = Start(fresh: true);
+            Assert.True(Shows("web page https://www.example.org/fr/conditions"));
+
+            phone.Execute("tap Plus tard");
+            phone.Execute("tap accepte");
+
+            Assert.False(Shows<TermConditionModal>());
+            var settings = Container.Resolve<ISettingService>();
+            Assert.False(settings.IsFirstStart);
+            settings.LastAdShowed = DateTime.Now;
+            Start(fresh: false);
+            Assert.False(Shows<TermConditionModal>());
+        }
+
+        [Theory]
+        [InlineData("3.1.0", true)]
+        [InlineData("2.9.0", false)]   // below the minimum: mandatory
+        public void An_older_version_is_offered_the_store_and_later_unless_mandatory(string version, bool later)
+        {
+            var installed = AppInfo.VersionString;
+            AppInfo.VersionString = version;
+            try
+            {
+                var phone = Start(fresh: true);
+                Launcher.LastOpened = null;
+                phone.Execute("tap \"Une mise à jour\"");
+                Assert.Contains(AppInfo.PackageName, Launcher.LastOpened);
+                Assert.Equal(later, Shows("[Plus tard]"));
+                phone.Execute("tap Plus tard");
+                Assert.Equal(!later, Shows<ReleaseModal>());
+            }
+            finally { AppInfo.VersionString = installed; }
+        }
+
+        [Fact]
+        public async Task A_newer_empty_cache_date_empties_the_barrel_once()
+        {
+            Phone.Init();
+            Phone.WipeStorage();
+            var barrel = Container.Resolve<IBarrel>();
+            var flyout = Container.Resolve<FlyoutViewModel>();
+            Container.Resolve<ISettingService>().LastEmptyCache = DateTime.Now.AddDays(-40);   // the server's date: 30 days ago
+            barrel.Add("entry", "x", TimeSpan.FromDays(1));
+
+            await UiLoop.Run(() => flyout.CheckLatestVersion());
+            Assert.False(barrel.Exists("entry"));
+            barrel.Add("entry", "x", TimeSpan.FromDays(1));
+            await UiLoop.Run(() => flyout.CheckLatestVersion());
+
+            Assert.True(barrel.Exists("entry"));
+            ClearPopups();
+        }
+
+        [Fact]
+        public async Task The_ad_waits_for_a_later_start_and_three_days_and_opens_its_page()
+        {
+            var phone = Start(fresh: true);
+            Assert.False(Shows<AdvertisementModal>());
+            var settings = Container.Resolve<ISettingService>();
+            var flyout = Container.Resolve<FlyoutViewModel>();
+            settings.IsFirstStart = false;
+
+            await UiLoop.Run(() => flyout.ShowAd());
+            phone.Execute("tap image");
+            Assert.Equal("https://www.example.org/fr/prudence-hivernale", Launcher.LastOpened);
+            Assert.False(Shows<AdvertisementModal>());
+            await UiLoop.Run(() => flyout.ShowAd());
+            Assert.False(Shows<AdvertisementModal>());
+
+            settings.LastAdShowed = DateTime.Now.AddDays(-4);
+            await UiLoop.Run(() => flyout.ShowAd());
+            phone.Execute("tap \"icon f057\"");
+            Assert.False(Shows<AdvertisementModal>());
+            ClearPopups();
+        }
+
+        [Fact]
+        public void The_ad_closes_itself_after_its_duration()
+        {
+            Phone.Init();
+            ClearPopups();
+            UiLoop.Run(() => Container.Resolve<IModalService>().PushModalAsync(new AdvertisementModal("https://www.example.org/ad.png", "https://www.example.org", 1)));
+
+            Thread.Sleep(1300);
+            UiLoop.Settle();
+
+            Assert.False(Shows<AdvertisementModal>());
+        }
+
+        [Fact]
+        public async Task An_answer_without_an_ad_shows_nothing()
+        {
+            Phone.Init();
+            ClearPopups();
+            var settings = Container.Resolve<ISettingService>();
+            settings.IsFirstStart = false;
+            settings.LastAdShowed = DateTime.MinValue;
+            using var phone = Container.IContainer.BeginLifetimeScope(b =>
+            {
+                b.Register(c => new ServerService(c.Resolve<IConfig>(), c.Resolve<IModalService>(), c.Resolve<IBarrel>(),
+                    new Answers("{\"data\":null,\"messages\":[{\"error\":1,\"message\":\"\"}]}"))).As<IServerService>();
+                b.RegisterType<FlyoutViewModel>();
+            });
+
+            await UiLoop.Run(() => phone.Resolve<FlyoutViewModel>().ShowAd());
+
+            Assert.False(Shows<AdvertisementModal>());
+        }
+
+        [Fact]
+        public void Offline_shows_the_no_internet_popup_until_the_network_comes_back()
+        {
+            var phone = Start(fresh: false);
+            try
+            {
+                phone.Execute("offline");
+                Assert.True(Shows<NoInternetModal>());
+                Assert.Contains("[phone] opens the phone's settings", Printed(() => phone.Execute("tap Paramètres")));
+                phone.Execute("online");
+                Assert.False(Shows<NoInternetModal>());
+            }
+            finally { Phone.SetOnline(true); }
+        }
+
+        [Fact]
+        public async Task A_server_down_answer_shows_the_slow_server_bar_and_is_asked_again()
+        {
+            Phone.Init();
+            ClearPopups();
+            var server = new ServerService(Container.Resolve<IConfig>(), Container.Resolve<IModalService>(), Container.Resolve<IBarrel>(),
+                new Answers("{\"data\":null,\"messages\":[{\"error\":400,\"message\":\"\"}]}", "{\"data\":[\"a\"],\"messages\":[]}"));
+
+            var answer = server.Get<List<string>>("route", retry: true).ToTask();
+            await Task.Delay(500);
+
+            Assert.Equal(AppResources.SlowServer, PopupNavigation.Instance.PopupStack.OfType<SnackBarModal>().Single().Message);
+            Assert.Equal(new[] { "a" }, (await answer).Data);
+            ClearPopups();
+        }
+
+        [Fact]
+        public async Task A_saved_installation_posts_the_notification_profile_under_its_id()
+        {
+            Phone.Init();
+            Phone.WipeStorage();
+            await Container.Resolve<INotificationService>().SaveNotificationsPreference(
+                new NotificationsModel { IsGeneralNotifcationsEnabled = true }, new Dictionary<int, List<int>>());
+
+            Start(fresh: false);
+
+            var id = Container.Resolve<ISettingService>().InstallationId;
+            Assert.NotEqual("", id);
+            var root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "NorrerexSitMobile.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            var profile = JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs/Server/profiles.json")))[id];
+            Assert.Equal(new[] { "m" }, profile["Themes"].ToObject<string[]>());
+        }
+
+        [Fact]
+        public void A_push_in_the_foreground_shows_a_bar_whose_tap_opens_its_detail()
+        {
+            var phone = Start(fresh: false);
+
+            phone.Execute("push \"Vents violents\" \"Pont Pierre-Laporte\" DetailAvertissement 7001");
+            phone.Execute("tap \"Vents violents\"");
+
+            Assert.True(Shows("Camions légers et remorques : prudence."));
+            ClearPopups();
+        }
+
+        [Fact]
+        public void Sleep_saves_the_notification_choices_and_resume_checks_permission_and_network()
+        {
+            var phone = Start(fresh: true);
+            var config = Container.Resolve<IConfig>();
+            var permissions = (PermissionsImplementation)CrossPermissions.Current;
+            Container.Resolve<NotificationsViewModel>().IsGeneralNotifcationsEnabled = true;
+
+            phone.Execute("sleep");
+            Assert.Equal(Config.State.Sleeping, config.AppState.Value);
+            Assert.True(Container.Resolve<ISettingService>().NotificationsModel.IsGeneralNotifcationsEnabled);
+            try
+            {
+                permissions.Status = PermissionStatus.Denied;
+                phone.Execute("offline");
+                phone.Execute("back");
+                phone.Execute("resume");
+
+                Assert.Equal(Config.State.Normal, config.AppState.Value);
+                Assert.Equal(PermissionStatus.Denied, Container.Resolve<IPermissionService>().UserPermission.Value);
+                Assert.True(Shows<NoInternetModal>());
+            }
+            finally
+            {
+                permissions.Status = PermissionStatus.Granted;
+                Phone.SetOnline(true);
+                ClearPopups();
+            }
+        }
+    }
+}
