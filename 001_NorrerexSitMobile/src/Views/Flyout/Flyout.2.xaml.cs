@@ -20,7 +20,8 @@ namespace Norrerex.Sit.Mobile.Views.Flyout
                 // These paths resolve against each item's binding context and must match its
                 // property names exactly.
                 itemTemplate.SetBinding(CustomItemTemplate.FlyoutIconProperty, "FlyoutIcon");
-                itemTemplate.SetBinding(CustomItemTemplate.TitleProperty, "Title");
+                // Title one-way: written back two-way, it would drop the item's Translate binding.
+                itemTemplate.SetBinding(CustomItemTemplate.TitleProperty, "Title", BindingMode.OneWay);
                 itemTemplate.SetBinding(CustomItemTemplate.RightIconProperty, "RightIcon");
                 itemTemplate.SetBinding(CustomItemTemplate.CommandProperty, "Command");
                 itemTemplate.SetBinding(CustomItemTemplate.CommandParameterProperty, "CommandParameter");
