@@ -249,10 +249,11 @@ namespace Norrerex.Sit.Mobile.Host
                    + (map.Pins.Count > 0 ? $"; pins: {pins}{(map.Pins.Count > 20 ? ", ..." : "")}" : "");
         }
 
-        // An icon-font glyph that is all its tappable frame shows is named by its code ("[icon f00d]").
+        // An icon-font glyph that takes touches itself, or is all its tappable frame shows (or one of
+        // the glyphs stacked there, such as the detail card's star), is named by its code ("[icon f00d]").
         private static string Icon(Label label) =>
-            label.Parent is View frame && frame.GestureRecognizers.Count > 0 && string.IsNullOrEmpty(frame.ClassId)
-            && ((IElementController)frame).LogicalChildren.Count == 1 && Glyphs(label.Text) is string icon ? $"[{icon}]" : null;
+            (label.GestureRecognizers.Count > 0 || label.Parent is View frame && frame.GestureRecognizers.Count > 0 && string.IsNullOrEmpty(frame.ClassId)
+            && ((IElementController)frame).LogicalChildren.All(c => c is Label l && Glyphs(l.Text) != null)) && Glyphs(label.Text) is string icon ? $"[{icon}]" : null;
 
         private static string Glyphs(string text) => !string.IsNullOrEmpty(text) && text.All(c => c >= '\uE000' && c <= '\uF8FF')
             ? "icon " + string.Join(" ", text.Select(c => ((int)c).ToString("x"))) : null;
