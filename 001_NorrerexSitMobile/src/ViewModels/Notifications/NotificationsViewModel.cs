@@ -209,6 +209,7 @@ namespace Norrerex.Sit.Mobile.ViewModels.Notifications
             // Routes are cleared after the flags are set, so the CheckState calls from those
             // setters may still see the old routes until the route subscription fires again.
             _notificationSettingService.ClearEnabledNotifications();
+            _notificationSettingService.Save(_settingService);
 
             StartTime = newNotificationsModel.StartTime;
             EndTime = newNotificationsModel.EndTime;
