@@ -96,7 +96,7 @@ namespace Norrerex.Sit.Mobile.Controls.Maps
         }
 
         public static readonly BindableProperty MapTypeProperty = BindableProperty.Create(nameof(MapType),
-            typeof(MapType), typeof(ContainerMap), MapType.Terrain, BindingMode.OneWay, null, MapTypePropertyChanged);
+            typeof(MapType), typeof(ContainerMap), MapType.Street, BindingMode.OneWay, null, MapTypePropertyChanged);
 
         public MapType MapType
         {
