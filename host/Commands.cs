@@ -13,6 +13,7 @@ using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Xamarin.Forms.GoogleMaps.Clustering;
 using Map = Xamarin.Forms.GoogleMaps.Map;
 
 namespace Norrerex.Sit.Mobile.Host
@@ -20,7 +21,7 @@ namespace Norrerex.Sit.Mobile.Host
     public sealed class Commands
     {
         public const string Help =
-            "commands: menu | go ROUTE | tap TEXT | set TEXT VALUE | back | pin LABEL|N | rotate | offline | online | "
+            "commands: menu | go ROUTE | tap TEXT | set TEXT VALUE | back | pin LABEL|N|line N|cluster N | rotate | offline | online | "
             + "gps on|off | location LAT LON | push TITLE BODY TYPE ID (- for none) | sleep | resume | quit | (empty line: show again)";
 
         private readonly Application _app;
@@ -136,6 +137,13 @@ namespace Norrerex.Sit.Mobile.Host
             var map = Screen.Read().Lines.Select(l => l.Element).OfType<Map>().FirstOrDefault()
                       ?? throw new ArgumentException("no map on the screen");
             var pins = map.Pins.ToList();
+            // "pin line N" and "pin cluster N" touch the Nth line or cluster marker, as a renderer would.
+            var parts = which.Split(' ');
+            if (parts.Length == 2 && int.TryParse(parts[1], out var k) && k >= 1)
+            {
+                if (parts[0] == "line" && k <= map.Polylines.Count) { map.Polylines[k - 1].SendClicked(); return Task.CompletedTask; }
+                if (parts[0] == "cluster" && map is ClusteredMap clustered && k <= clustered.Clusters.Count) { clustered.SendClusterClicked(clustered.Clusters[k - 1]); return Task.CompletedTask; }
+            }
             var pin = int.TryParse(which, out var n) && n >= 1 && n <= pins.Count ? pins[n - 1]
                 : pins.FirstOrDefault(p => string.Equals(Screen.PinName(p), which, StringComparison.OrdinalIgnoreCase))
                   ?? pins.FirstOrDefault(p => Screen.PinName(p)?.IndexOf(which, StringComparison.OrdinalIgnoreCase) >= 0)

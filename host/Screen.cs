@@ -106,6 +106,8 @@ namespace Norrerex.Sit.Mobile.Host
                     foreach (var tool in page.ToolbarItems)
                         Add($"[{(string.IsNullOrEmpty(tool.Text) ? Source(tool.IconImageSource) : tool.Text)}]", page, ((IMenuItemController)tool).Activate);
                     break;
+                // An empty red frame is a badge (the mail button's unread messages).
+                case Frame badge when badge.Content == null && badge.BackgroundColor == Color.Red: Add("(red dot)", badge); return;
                 case Map map: Add(MapText(map), map, () => map.SendMapClicked(map.CameraPosition?.Target ?? default)); return;
                 // The app draws what is on (a chosen filter, a map type) in its ActiveColor.
                 case Label label:
@@ -122,7 +124,10 @@ namespace Norrerex.Sit.Mobile.Host
                 case DatePicker date: Add($"date {date.Date:yyyy-MM-dd}", date); return;
                 case InputView input: Add($"{(input as Entry)?.Placeholder ?? (input as SearchBar)?.Placeholder}: \"{input.Text}\"", input); return;
                 case WebView web: Add($"web page {Source(web.Source)}", web); return;
-                case Image image: if (image.Source is UriImageSource) Add($"image {Source(image.Source)}", image); return;
+                case Image image:
+                    if (image.Source is UriImageSource) Add($"image {Source(image.Source)}", image);
+                    else if (AllOfTappedFrame(image)) Add($"[{Source(image.Source)}]", image);
+                    return;
                 case ActivityIndicator busy: if (busy.IsRunning) Add("(loading...)", busy); return;
                 case ItemsView items: Items(items); return;
                 case ListView list: List(list); return;
@@ -244,7 +249,7 @@ namespace Norrerex.Sit.Mobile.Host
             var pins = string.Join(", ", map.Pins.Take(20).Select((pin, i) => $"{i + 1} {PinName(pin)}"));
             var clusters = (map as ClusteredMap)?.Clusters ?? new List<IReadOnlyList<Pin>>();
             return $"map ({map.MapType}): {map.Pins.Count} pins{(clusters.Count > 0 ? $" ({clusters.Sum(c => c.Count)} of them in {clusters.Count} cluster(s))" : "")}, "
-                   + $"{map.Polylines.Count} lines, {map.Circles.Count} circles; camera "
+                   + $"{map.Polylines.Count} lines, {map.Circles.Count} circles{(map.IsTrafficEnabled ? ", traffic" : "")}{(map.MyLocationEnabled ? ", my location" : "")}; camera "
                    + (camera == null ? "not placed" : FormattableString.Invariant($"{camera.Target.Latitude:0.####},{camera.Target.Longitude:0.####} zoom {camera.Zoom:0.#}"))
                    + (map.Pins.Count > 0 ? $"; pins: {pins}{(map.Pins.Count > 20 ? ", ..." : "")}" : "");
         }
@@ -253,6 +258,14 @@ namespace Norrerex.Sit.Mobile.Host
         private static string Icon(Label label) =>
             label.Parent is View frame && frame.GestureRecognizers.Count > 0 && string.IsNullOrEmpty(frame.ClassId)
             && ((IElementController)frame).LogicalChildren.Count == 1 && Glyphs(label.Text) is string icon ? $"[{icon}]" : null;
+
+        // An image that is all its tappable frame shows (a theme button's picture) is named by its file ("[camera.png]").
+        private static bool AllOfTappedFrame(Element image)
+        {
+            for (var e = image.Parent; e is View view && ((IElementController)e).LogicalChildren.Count == 1; e = e.Parent)
+                if (e is Frame && view.GestureRecognizers.Count > 0) return string.IsNullOrEmpty(view.ClassId);
+            return false;
+        }
 
         private static string Glyphs(string text) => !string.IsNullOrEmpty(text) && text.All(c => c >= '\uE000' && c <= '\uF8FF')
             ? "icon " + string.Join(" ", text.Select(c => ((int)c).ToString("x"))) : null;
