@@ -1,10 +1,18 @@
 // The phone's part on this machine: the start that the Android head makes (MainActivity: Forms.Init,
 // the device services, LoadApplication(new App())), and the phone's own state that the host and the
-// tests drive: screen and orientation, network, location services, the app's stored data.
+// tests drive: screen and orientation, network, location services, the app's stored data; and
+// PowerOn, the phone just switched on with the app installed afresh and not running: each test's start.
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Reflection;
+using System.Threading;
+using Hubs.Client;
+using Norrerex.Sit.Mobile.Autofac;
+using Plugin.Permissions;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -15,6 +23,7 @@ namespace Norrerex.Sit.Mobile.Host
     {
         private static readonly object Gate = new object();
         private static bool _initialised;
+        private static Action _switchOn;
 
         /// <summary>The screen in device-independent units: 400x800 upright, swapped when rotated.</summary>
         public static Size ScreenSize { get; private set; } = new Size(400, 800);
@@ -38,19 +47,76 @@ namespace Norrerex.Sit.Mobile.Host
                 DependencyService.RegisterSingleton<ISystemResourcesProvider>(new SystemResources());
                 DeviceServices.Register();
                 HttpClient.DefaultProxy = new Network();
+                // The phone's state as it is now, before anything changes it: what PowerOn puts back.
+                var (access, gps, location, display, screen, version) = (Connectivity.NetworkAccess, Geolocation.GpsEnabled,
+                    Geolocation.CurrentLocation, DeviceDisplay.MainDisplayInfo, ScreenSize, AppInfo.VersionString);
+                var prompt = (PermissionsImplementation)CrossPermissions.Current;
+                var (status, answer, rationale) = (prompt.Status, prompt.RequestAnswer, prompt.ShowRationale);
+                _switchOn = () =>
+                {
+                    (Connectivity.NetworkAccess, Geolocation.GpsEnabled, Geolocation.CurrentLocation, DeviceDisplay.MainDisplayInfo) = (access, gps, location, display);
+                    (AppInfo.VersionString, AppInfo.SettingsShownCount, ScreenSize) = (version, 0, screen);
+                    (prompt.Status, prompt.RequestAnswer, prompt.ShowRationale) = (status, answer, rationale);
+                    Browser.LastOpened = Launcher.LastOpened = null;
+                    Email.LastOpened = null;
+                };
                 _initialised = true;
             }
         }
 
         /// <summary>
-        /// The app's start on the phone (MainActivity): new App(), the GPS receiver's first broadcast,
-        /// SendStart(), the Shell's first page made as its renderer would; then waits until it settles.
+        /// What each test starts from: the phone just switched on, the app installed afresh and not running.
+        /// The app's last process ends (see EndApp), its stored data goes, and the phone's state is back as
+        /// at Init (network, GPS, location, screen, permission answers, installed version, nothing opened).
+        /// </summary>
+        public static void PowerOn()
+        {
+            Init();
+            UiLoop.Run(() =>
+            {
+                EndApp();
+                _switchOn();
+            });
+            WipeStorage();
+        }
+
+        /// <summary>
+        /// The app's process ends, as when Android kills it: its popups close, its queued work, pending
+        /// awaits and timers are dropped, the handlers it put on static events (the app's, the stand-ins')
+        /// and in MessagingCenter go, and so do its container and singletons. Runs on the UI loop.
+        /// </summary>
+        private static void EndApp()
+        {
+            ClearPopups();
+            UiLoop.NewProcess();
+            PlatformServices.StopTimers();
+            foreach (var type in new[] { typeof(App), typeof(Connectivity), typeof(NotificationHub) }.SelectMany(t => t.Assembly.GetTypes()))
+                foreach (var e in type.GetEvents(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    type.GetField(e.Name, BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, null);
+            typeof(MessagingCenter).GetMethod("ClearSubscribers", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            Container.IContainer = null;
+            DeviceServices.Register();
+        }
+
+        /// <summary>Closes every popup, the top one first.</summary>
+        public static void ClearPopups() => UiLoop.Run(() =>
+        {
+            foreach (var popup in PopupNavigation.Instance.PopupStack.Reverse())
+                try { PopupNavigation.Instance.RemovePageAsync(popup, false); }
+                catch (InvalidOperationException) { }   // the app removed it meanwhile from another thread
+        });
+
+        /// <summary>
+        /// The app's start on the phone (MainActivity) in a new process, the last one ended: new App(), the
+        /// GPS receiver's first broadcast, SendStart(), the Shell's first page made as its renderer would;
+        /// then waits until it settles.
         /// </summary>
         public static App Launch()
         {
             Init();
             var app = UiLoop.Run(() =>
             {
+                EndApp();
                 var created = new App();
                 DeviceServices.BroadcastGps();
                 created.SendStart();
@@ -88,7 +154,10 @@ namespace Norrerex.Sit.Mobile.Host
             var settings = Path.Combine(data, "Plugin.Settings", "settings.json");
             if (File.Exists(settings)) File.Delete(settings);
             var cache = Path.Combine(data, AppInfo.PackageName);
-            if (Directory.Exists(cache)) Directory.Delete(cache, true);
+            // A request of an ended process may still be writing its answer in the cache: delete again.
+            for (var tries = 1; Directory.Exists(cache); tries++)
+                try { Directory.Delete(cache, true); }
+                catch (IOException) when (tries < 10) { Thread.Sleep(50); }
         }
 
         // While the phone is offline every request goes to a closed port and fails, as without a network.

@@ -47,9 +47,12 @@ namespace Norrerex.Sit.Mobile.Host
             Timer timer = null;
             timer = new Timer(_ => UiLoop.Post(() =>
             {
+                lock (Timers)
+                    if (!Timers.Contains(timer)) return;   // stopped: its process ended
                 var again = callback();
                 lock (Timers)
                 {
+                    if (!Timers.Contains(timer)) return;
                     if (again) timer.Change(interval, Timeout.InfiniteTimeSpan);
                     else { Timers.Remove(timer); timer.Dispose(); }
                 }
@@ -58,6 +61,16 @@ namespace Norrerex.Sit.Mobile.Host
             {
                 Timers.Add(timer);
                 timer.Change(interval, Timeout.InfiniteTimeSpan);
+            }
+        }
+
+        /// <summary>Stops every timer, as the end of the app's process does.</summary>
+        public static void StopTimers()
+        {
+            lock (Timers)
+            {
+                foreach (var timer in Timers) timer.Dispose();
+                Timers.Clear();
             }
         }
 

@@ -1,11 +1,13 @@
 // The phone's part on this machine: the one UI thread. Everything the app does on the main thread
 // (commands, BeginInvokeOnMainThread, timers, animation frames, awaits that resume there) runs here,
-// one piece at a time. Settle() waits until the app has gone quiet: nothing queued, no HTTP request
-// in flight, and no activity for a short while.
+// one piece at a time. Settle() waits until the app has gone quiet: nothing queued, no async handler
+// of the app (lifecycle, command, event) still running, no HTTP request in flight, and no activity for
+// a short while. NewProcess() starts the app's process anew: what the last one queued or awaits is dropped.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -18,6 +20,8 @@ namespace Norrerex.Sit.Mobile.Host
         private static int _running;
         private static long _lastActivity = Environment.TickCount64;
         private static int _httpInFlight;
+        private static LoopContext _process = new LoopContext();
+        private static readonly CultureInfo PhoneCulture = CultureInfo.CurrentCulture, PhoneUICulture = CultureInfo.CurrentUICulture;
 
         public static bool IsOnLoop => Thread.CurrentThread == _thread;
 
@@ -26,6 +30,15 @@ namespace Norrerex.Sit.Mobile.Host
             _thread = new Thread(Run) { IsBackground = true, Name = "phone UI" };
             _thread.Start();
             DiagnosticListener.AllListeners.Subscribe(new HttpWatch());
+        }
+
+        /// <summary>The app's process ends and a new one begins (on the loop): the old one's queued work and awaits are dropped.</summary>
+        internal static void NewProcess()
+        {
+            (CultureInfo.CurrentCulture, CultureInfo.CurrentUICulture) = (PhoneCulture, PhoneUICulture);   // the app may have set its own
+            _process = new LoopContext();
+            SynchronizationContext.SetSynchronizationContext(_process);
+            while (Queue.TryTake(out _)) { }
         }
 
         public static void Post(Action action)
@@ -49,24 +62,30 @@ namespace Norrerex.Sit.Mobile.Host
 
         public static void Run(Action action) => Run(() => { action(); return true; });
 
-        /// <summary>Waits until nothing is queued or running, no request is out, and quietMs passed without activity (at most maxMs).</summary>
+        /// <summary>
+        /// Waits until nothing is queued or running, no async void of the app is unfinished, no request is
+        /// out, no work handed to the thread pool (Task.Run) waits to start, and quietMs passed without
+        /// activity; at most maxMs, then says so.
+        /// </summary>
         public static void Settle(int quietMs = 300, int maxMs = 8000)
         {
             var watch = Stopwatch.StartNew();
             while (watch.ElapsedMilliseconds < maxMs)
             {
-                if (Queue.Count == 0 && Volatile.Read(ref _running) == 0 && Volatile.Read(ref _httpInFlight) == 0
+                if (Queue.Count == 0 && Volatile.Read(ref _running) == 0 && Volatile.Read(ref _process.Pending) == 0
+                    && Volatile.Read(ref _httpInFlight) == 0 && ThreadPool.PendingWorkItemCount == 0
                     && Environment.TickCount64 - Interlocked.Read(ref _lastActivity) >= quietMs)
                     return;
                 Thread.Sleep(20);
             }
+            Console.WriteLine($"[host] the app did not settle in {maxMs} ms");
         }
 
         private static void Touch() => Interlocked.Exchange(ref _lastActivity, Environment.TickCount64);
 
         private static void Run()
         {
-            SynchronizationContext.SetSynchronizationContext(new LoopContext());
+            SynchronizationContext.SetSynchronizationContext(_process);
             foreach (var action in Queue.GetConsumingEnumerable())
             {
                 Volatile.Write(ref _running, 1);
@@ -83,9 +102,14 @@ namespace Norrerex.Sit.Mobile.Host
             Console.Error.WriteLine(e);
         }
 
+        // One a process: what comes back to the context of an ended process is dropped. It counts the
+        // process's async void calls (started and finished through it) that have not finished.
         private sealed class LoopContext : SynchronizationContext
         {
-            public override void Post(SendOrPostCallback d, object state) => UiLoop.Post(() => d(state));
+            public int Pending;
+            public override void Post(SendOrPostCallback d, object state) => UiLoop.Post(() => { if (this == _process) d(state); });
+            public override void OperationStarted() => Interlocked.Increment(ref Pending);
+            public override void OperationCompleted() => Interlocked.Decrement(ref Pending);
             public override void Send(SendOrPostCallback d, object state) => UiLoop.Run(() => d(state));
             public override SynchronizationContext CreateCopy() => this;
         }
