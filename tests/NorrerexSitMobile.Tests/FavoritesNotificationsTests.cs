@@ -11,7 +11,6 @@ using Norrerex.Sit.Mobile.Commun.AppMobile;
 using Norrerex.Sit.Mobile.Host;
 using Norrerex.Sit.Mobile.Services.Interfaces;
 using Norrerex.Sit.Mobile.ViewModels.Notifications;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xunit;
 
@@ -25,10 +24,9 @@ namespace Norrerex.Sit.Mobile.Tests
         // A first start with the popups closed; the host's commands drive the app from there.
         private static Commands Start()
         {
-            Phone.Init();
-            Phone.WipeStorage();
+            Phone.PowerOn();
             var app = Phone.Launch();
-            UiLoop.Run(() => { foreach (var popup in PopupNavigation.Instance.PopupStack.ToList()) PopupNavigation.Instance.RemovePageAsync(popup, false); });
+            Phone.ClearPopups();
             return new Commands(app);
         }
 
@@ -97,13 +95,9 @@ namespace Norrerex.Sit.Mobile.Tests
 
             c.Execute("back");
             c.Execute("rotate");
-            try
-            {
-                c.Execute("tap Pont");
-                Assert.EndsWith("/Favorites", Route());
-                Assert.Contains("Vue vers la rive sud.", Texts());
-            }
-            finally { c.Execute("rotate"); }
+            c.Execute("tap Pont");
+            Assert.EndsWith("/Favorites", Route());
+            Assert.Contains("Vue vers la rive sud.", Texts());
         }
 
         [Fact]
@@ -170,19 +164,10 @@ namespace Norrerex.Sit.Mobile.Tests
             Assert.Equal(new[] { "m" }, Profile()["Themes"].ToObject<string[]>());
 
             File.Delete(ProfilesFile());
-            var language = Container.Resolve<ILanguageService>();
-            try
-            {
-                UiLoop.Run(() => language.ChangeLanguage("English (Canada)"));
-                UiLoop.Settle();
-                Assert.Equal("en", (string)Profile()["Langue"]);
-                Assert.Equal(new[] { "m" }, Profile()["Themes"].ToObject<string[]>());
-            }
-            finally
-            {
-                UiLoop.Run(() => language.ChangeLanguage("Français (Canada)"));
-                UiLoop.Settle();
-            }
+            UiLoop.Run(() => Container.Resolve<ILanguageService>().ChangeLanguage("English (Canada)"));
+            UiLoop.Settle();
+            Assert.Equal("en", (string)Profile()["Langue"]);
+            Assert.Equal(new[] { "m" }, Profile()["Themes"].ToObject<string[]>());
         }
     }
 }

@@ -45,19 +45,12 @@ namespace Norrerex.Sit.Mobile.Tests
                 Task.FromResult(new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(_bodies.Dequeue()) });
         }
 
-        /// <summary>The app started on the phone, after its storage is cleared when fresh; no popup left from before.</summary>
-        private static Commands Start(bool fresh)
+        /// <summary>A first start of the app on a phone just switched on.</summary>
+        private static Commands Start()
         {
-            Phone.Init();
-            if (fresh) Phone.WipeStorage();
-            ClearPopups();
+            Phone.PowerOn();
             return new Commands(Phone.Launch());
         }
-
-        private static void ClearPopups() => UiLoop.Run(() =>
-        {
-            foreach (var popup in PopupNavigation.Instance.PopupStack) PopupNavigation.Instance.RemovePageAsync(popup, false);
-        });
 
         private static bool Shows<T>() => PopupNavigation.Instance.PopupStack.OfType<T>().Any();
 
@@ -76,7 +69,7 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public void The_terms_show_on_a_first_start_until_accepted()
         {
-            var phone = Start(fresh: true);
+            var phone = Start();
             Assert.True(Shows("web page https://www.example.org/fr/conditions"));
 
             phone.Execute("tap Plus tard");
@@ -86,7 +79,7 @@ namespace Norrerex.Sit.Mobile.Tests
             var settings = Container.Resolve<ISettingService>();
             Assert.False(settings.IsFirstStart);
             settings.LastAdShowed = DateTime.Now;
-            Start(fresh: false);
+            Phone.Launch();
             Assert.False(Shows<TermConditionModal>());
         }
 
@@ -95,26 +88,20 @@ namespace Norrerex.Sit.Mobile.Tests
         [InlineData("2.9.0", false)]   // below the minimum: mandatory
         public void An_older_version_is_offered_the_store_and_later_unless_mandatory(string version, bool later)
         {
-            var installed = AppInfo.VersionString;
+            Phone.PowerOn();
             AppInfo.VersionString = version;
-            try
-            {
-                var phone = Start(fresh: true);
-                Launcher.LastOpened = null;
-                phone.Execute("tap \"Une mise à jour\"");
-                Assert.Contains(AppInfo.PackageName, Launcher.LastOpened);
-                Assert.Equal(later, Shows("[Plus tard]"));
-                phone.Execute("tap Plus tard");
-                Assert.Equal(!later, Shows<ReleaseModal>());
-            }
-            finally { AppInfo.VersionString = installed; }
+            var phone = new Commands(Phone.Launch());
+            phone.Execute("tap \"Une mise à jour\"");
+            Assert.Contains(AppInfo.PackageName, Launcher.LastOpened);
+            Assert.Equal(later, Shows("[Plus tard]"));
+            phone.Execute("tap Plus tard");
+            Assert.Equal(!later, Shows<ReleaseModal>());
         }
 
         [Fact]
         public async Task A_newer_empty_cache_date_empties_the_barrel_once()
         {
-            Phone.Init();
-            Phone.WipeStorage();
+            Phone.PowerOn();
             var barrel = Container.Resolve<IBarrel>();
             var flyout = Container.Resolve<FlyoutViewModel>();
             Container.Resolve<ISettingService>().LastEmptyCache = DateTime.Now.AddDays(-40);   // the server's date: 30 days ago
@@ -126,13 +113,12 @@ namespace Norrerex.Sit.Mobile.Tests
             await UiLoop.Run(() => flyout.CheckLatestVersion());
 
             Assert.True(barrel.Exists("entry"));
-            ClearPopups();
         }
 
         [Fact]
         public async Task The_ad_waits_for_a_later_start_and_three_days_and_opens_its_page()
         {
-            var phone = Start(fresh: true);
+            var phone = Start();
             Assert.False(Shows<AdvertisementModal>());
             var settings = Container.Resolve<ISettingService>();
             var flyout = Container.Resolve<FlyoutViewModel>();
@@ -149,14 +135,12 @@ namespace Norrerex.Sit.Mobile.Tests
             await UiLoop.Run(() => flyout.ShowAd());
             phone.Execute("tap \"icon f057\"");
             Assert.False(Shows<AdvertisementModal>());
-            ClearPopups();
         }
 
         [Fact]
         public void The_ad_closes_itself_after_its_duration()
         {
-            Phone.Init();
-            ClearPopups();
+            Phone.PowerOn();
             UiLoop.Run(() => Container.Resolve<IModalService>().PushModalAsync(new AdvertisementModal("https://www.example.org/ad.png", "https://www.example.org", 1)));
 
             Thread.Sleep(1300);
@@ -168,8 +152,7 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public async Task An_answer_without_an_ad_shows_nothing()
         {
-            Phone.Init();
-            ClearPopups();
+            Phone.PowerOn();
             var settings = Container.Resolve<ISettingService>();
             settings.IsFirstStart = false;
             settings.LastAdShowed = DateTime.MinValue;
@@ -188,23 +171,18 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public void Offline_shows_the_no_internet_popup_until_the_network_comes_back()
         {
-            var phone = Start(fresh: false);
-            try
-            {
-                phone.Execute("offline");
-                Assert.True(Shows<NoInternetModal>());
-                Assert.Contains("[phone] opens the phone's settings", Printed(() => phone.Execute("tap Paramètres")));
-                phone.Execute("online");
-                Assert.False(Shows<NoInternetModal>());
-            }
-            finally { Phone.SetOnline(true); }
+            var phone = Start();
+            phone.Execute("offline");
+            Assert.True(Shows<NoInternetModal>());
+            Assert.Contains("[phone] opens the phone's settings", Printed(() => phone.Execute("tap Paramètres")));
+            phone.Execute("online");
+            Assert.False(Shows<NoInternetModal>());
         }
 
         [Fact]
         public async Task A_server_down_answer_shows_the_slow_server_bar_and_is_asked_again()
         {
-            Phone.Init();
-            ClearPopups();
+            Phone.PowerOn();
             var server = new ServerService(Container.Resolve<IConfig>(), Container.Resolve<IModalService>(), Container.Resolve<IBarrel>(),
                 new Answers("{\"data\":null,\"messages\":[{\"error\":400,\"message\":\"\"}]}", "{\"data\":[\"a\"],\"messages\":[]}"));
 
@@ -213,18 +191,16 @@ namespace Norrerex.Sit.Mobile.Tests
 
             Assert.Equal(AppResources.SlowServer, PopupNavigation.Instance.PopupStack.OfType<SnackBarModal>().Single().Message);
             Assert.Equal(new[] { "a" }, (await answer).Data);
-            ClearPopups();
         }
 
         [Fact]
         public async Task A_saved_installation_posts_the_notification_profile_under_its_id()
         {
-            Phone.Init();
-            Phone.WipeStorage();
+            Phone.PowerOn();
             await Container.Resolve<INotificationService>().SaveNotificationsPreference(
                 new NotificationsModel { IsGeneralNotifcationsEnabled = true }, new Dictionary<int, List<int>>());
 
-            Start(fresh: false);
+            Phone.Launch();
 
             var id = Container.Resolve<ISettingService>().InstallationId;
             Assert.NotEqual("", id);
@@ -237,19 +213,18 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public void A_push_in_the_foreground_shows_a_bar_whose_tap_opens_its_detail()
         {
-            var phone = Start(fresh: false);
+            var phone = Start();
 
             phone.Execute("push \"Vents violents\" \"Pont Pierre-Laporte\" DetailAvertissement 7001");
             phone.Execute("tap \"Vents violents\"");
 
             Assert.True(Shows("Camions légers et remorques : prudence."));
-            ClearPopups();
         }
 
         [Fact]
         public void Sleep_saves_the_notification_choices_and_resume_checks_permission_and_network()
         {
-            var phone = Start(fresh: true);
+            var phone = Start();
             var config = Container.Resolve<IConfig>();
             var permissions = (PermissionsImplementation)CrossPermissions.Current;
             Container.Resolve<NotificationsViewModel>().IsGeneralNotifcationsEnabled = true;
@@ -257,23 +232,14 @@ namespace Norrerex.Sit.Mobile.Tests
             phone.Execute("sleep");
             Assert.Equal(Config.State.Sleeping, config.AppState.Value);
             Assert.True(Container.Resolve<ISettingService>().NotificationsModel.IsGeneralNotifcationsEnabled);
-            try
-            {
-                permissions.Status = PermissionStatus.Denied;
-                phone.Execute("offline");
-                phone.Execute("back");
-                phone.Execute("resume");
+            permissions.Status = PermissionStatus.Denied;
+            phone.Execute("offline");
+            phone.Execute("back");
+            phone.Execute("resume");
 
-                Assert.Equal(Config.State.Normal, config.AppState.Value);
-                Assert.Equal(PermissionStatus.Denied, Container.Resolve<IPermissionService>().UserPermission.Value);
-                Assert.True(Shows<NoInternetModal>());
-            }
-            finally
-            {
-                permissions.Status = PermissionStatus.Granted;
-                Phone.SetOnline(true);
-                ClearPopups();
-            }
+            Assert.Equal(Config.State.Normal, config.AppState.Value);
+            Assert.Equal(PermissionStatus.Denied, Container.Resolve<IPermissionService>().UserPermission.Value);
+            Assert.True(Shows<NoInternetModal>());
         }
     }
 }

@@ -8,7 +8,6 @@ using Norrerex.Sit.Mobile.Services.Interfaces;
 using Norrerex.Sit.Mobile.ViewModels.Map;
 using Norrerex.Sit.Mobile.ViewModels.Messages;
 using Norrerex.Sit.Mobile.ViewModels.Warnings;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xunit;
 
@@ -20,11 +19,9 @@ namespace Norrerex.Sit.Mobile.Tests
         // A first start with the popups of the first start put away.
         private static Commands Start()
         {
-            Phone.Init();
-            Phone.WipeStorage();
-            Container.Resolve<ISettingService>().SelectedWarningRegion = null;
+            Phone.PowerOn();
             var app = Phone.Launch();
-            UiLoop.Run(() => { foreach (var popup in PopupNavigation.Instance.PopupStack.ToList()) PopupNavigation.Instance.RemovePageAsync(popup, false); });
+            Phone.ClearPopups();
             return new Commands(app);
         }
 
@@ -56,7 +53,7 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public void A_warning_detail_that_fails_shows_the_server_error_and_a_region_without_warnings_the_empty_list()
         {
-            Phone.Init();
+            Phone.PowerOn();
             var settings = Container.Resolve<ISettingService>();
             var failed = new WarningAccordionList(Container.Resolve<IServerService>(), settings, "x", new[] { Constantes.DetailUrlStructurator("DetailAvertissement/0") });
             var empty = new WarningAccordionList(Container.Resolve<IServerService>(), settings, "y", new string[0]);
@@ -77,17 +74,8 @@ namespace Norrerex.Sit.Mobile.Tests
             Assert.IsType<Views.Map.Map>(UiLoop.Run(() => Shell.Current.CurrentPage));
             Assert.Contains("camera 45.4042,-71.8929 zoom 11.1", map);
 
-            var language = Container.Resolve<ILanguageService>();
-            UiLoop.Run(() => language.ChangeLanguage("English (Canada)"));
-            try
-            {
-                Assert.Contains("Municipalities\n- Lévis\n- Montreal\n- Québec City", Screen(phone, "tap Destination"));
-            }
-            finally
-            {
-                UiLoop.Run(() => language.ChangeLanguage("Français (Canada)"));
-                UiLoop.Settle();
-            }
+            UiLoop.Run(() => Container.Resolve<ILanguageService>().ChangeLanguage("English (Canada)"));
+            Assert.Contains("Municipalities\n- Lévis\n- Montreal\n- Québec City", Screen(phone, "tap Destination"));
         }
 
         [Fact]

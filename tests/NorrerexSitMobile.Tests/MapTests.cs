@@ -33,14 +33,12 @@ namespace Norrerex.Sit.Mobile.Tests
         // A start as after an install whose terms were accepted: a new container (the app's process) and no popup.
         private ISettingService Start(Action<ISettingService> before = null)
         {
-            Phone.Init();
-            Phone.WipeStorage();
-            UiLoop.Run(() => Container.IContainer = null);
+            Phone.PowerOn();
             var settings = UiLoop.Run(() => Container.Resolve<ISettingService>());
             settings.IsFirstStart = false;
             before?.Invoke(settings);
             _do = new Commands(Phone.Launch());
-            UiLoop.Run(() => PopupNavigation.Instance.PopupStack.ToList().ForEach(p => PopupNavigation.Instance.RemovePageAsync(p, false)));
+            Phone.ClearPopups();
             UiLoop.Settle();
             return settings;
         }
@@ -211,12 +209,7 @@ namespace Norrerex.Sit.Mobile.Tests
                 Do("tap Continuer");
                 Assert.Empty(PopupNavigation.Instance.PopupStack);
             }
-            finally
-            {
-                Console.SetOut(console);
-                (phone.Status, phone.ShowRationale) = (PermissionStatus.Granted, true);
-                Phone.SetGps(true);
-            }
+            finally { Console.SetOut(console); }
         }
     }
 }

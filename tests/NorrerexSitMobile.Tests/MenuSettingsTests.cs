@@ -10,8 +10,6 @@ using Norrerex.Sit.Mobile.Configs;
 using Norrerex.Sit.Mobile.Host;
 using Norrerex.Sit.Mobile.Services.Interfaces;
 using Norrerex.Sit.Mobile.ViewModels.Flyout;
-using Norrerex.Sit.Mobile.ViewModels.Settings;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
@@ -24,12 +22,9 @@ namespace Norrerex.Sit.Mobile.Tests
         // A first start with its popups (terms, update) put away, and nothing opened yet.
         private static Commands Start()
         {
-            Phone.Init();
-            Phone.WipeStorage();
+            Phone.PowerOn();
             var phone = new Commands(Phone.Launch());
-            UiLoop.Run(() => { foreach (var p in PopupNavigation.Instance.PopupStack.ToList()) PopupNavigation.Instance.RemovePageAsync(p, false); });
-            Browser.LastOpened = Launcher.LastOpened = null;
-            Email.LastOpened = null;
+            Phone.ClearPopups();
             return phone;
         }
 
@@ -111,7 +106,6 @@ namespace Norrerex.Sit.Mobile.Tests
             Assert.IsType<DarkTheme>(UiLoop.Run(() => Application.Current.Resources.MergedDictionaries.Single()));
             Phone.Launch();
             Assert.IsType<DarkTheme>(UiLoop.Run(() => Application.Current.Resources.MergedDictionaries.Single()));
-            UiLoop.Run(() => Container.Resolve<SettingsViewModel>().IsDarkThemeEnabled = false);
         }
 
         [Fact]
@@ -129,7 +123,6 @@ namespace Norrerex.Sit.Mobile.Tests
             Assert.Equal("https://www.example.org/en/legend.pdf", Container.Resolve<FlyoutViewModel>().LegendUrl);
             Phone.Launch();
             Assert.Equal("en", AppResources.Culture.TwoLetterISOLanguageName);
-            UiLoop.Run(() => Container.Resolve<SettingsViewModel>().SelectedLanguage = "Français (Canada)");
         }
     }
 }

@@ -28,8 +28,7 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public void Settings_survive_a_round_trip_through_the_store()
         {
-            Phone.Init();
-            Phone.WipeStorage();
+            Phone.PowerOn();
             var settings = Container.Resolve<ISettingService>();
 
             Assert.True(settings.IsFirstStart);
@@ -48,7 +47,6 @@ namespace Norrerex.Sit.Mobile.Tests
             Assert.Equal(MapType.Satellite, settings.SavedMapType);
             Assert.Equal(new[] { "a", "b" }, settings.SavedFilters.ToArray());
             Assert.Equal(read, settings.LastMessageRead);
-            Phone.WipeStorage();
         }
     }
 }

@@ -40,7 +40,7 @@ namespace Norrerex.Sit.Mobile.Tests
 
         private static ServerService Create(HttpMessageHandler handler)
         {
-            Phone.Init();
+            Phone.PowerOn();
             return new ServerService(Container.Resolve<IConfig>(), Container.Resolve<IModalService>(), Container.Resolve<IBarrel>(), handler);
         }
 

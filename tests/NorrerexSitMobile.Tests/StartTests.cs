@@ -13,13 +13,7 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public void A_first_start_shows_the_terms_of_use_over_the_map()
         {
-            Phone.Init();
-            Phone.WipeStorage();
-            UiLoop.Run(() =>
-            {
-                foreach (var popup in PopupNavigation.Instance.PopupStack) PopupNavigation.Instance.RemovePageAsync(popup, false);
-            });
-
+            Phone.PowerOn();
             Phone.Launch();
 
             Assert.Contains(PopupNavigation.Instance.PopupStack, popup => popup is TermConditionModal);
