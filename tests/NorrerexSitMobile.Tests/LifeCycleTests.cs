@@ -101,7 +101,7 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public async Task A_newer_empty_cache_date_empties_the_barrel_once()
         {
-            Phone.PowerOn();
+            Start();
             var barrel = Container.Resolve<IBarrel>();
             var flyout = Container.Resolve<FlyoutViewModel>();
             Container.Resolve<ISettingService>().LastEmptyCache = DateTime.Now.AddDays(-40);   // the server's date: 30 days ago
@@ -140,7 +140,7 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public void The_ad_closes_itself_after_its_duration()
         {
-            Phone.PowerOn();
+            Start();
             UiLoop.Run(() => Container.Resolve<IModalService>().PushModalAsync(new AdvertisementModal("https://www.example.org/ad.png", "https://www.example.org", 1)));
 
             Thread.Sleep(1300);
@@ -152,7 +152,7 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public async Task An_answer_without_an_ad_shows_nothing()
         {
-            Phone.PowerOn();
+            Start();
             var settings = Container.Resolve<ISettingService>();
             settings.IsFirstStart = false;
             settings.LastAdShowed = DateTime.MinValue;
@@ -196,7 +196,7 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public async Task A_saved_installation_posts_the_notification_profile_under_its_id()
         {
-            Phone.PowerOn();
+            Start();
             await Container.Resolve<INotificationService>().SaveNotificationsPreference(
                 new NotificationsModel { IsGeneralNotifcationsEnabled = true }, new Dictionary<int, List<int>>());
 

@@ -53,7 +53,7 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public void A_warning_detail_that_fails_shows_the_server_error_and_a_region_without_warnings_the_empty_list()
         {
-            Phone.PowerOn();
+            Start();
             var settings = Container.Resolve<ISettingService>();
             var failed = new WarningAccordionList(Container.Resolve<IServerService>(), settings, "x", new[] { Constantes.DetailUrlStructurator("DetailAvertissement/0") });
             var empty = new WarningAccordionList(Container.Resolve<IServerService>(), settings, "y", new string[0]);
