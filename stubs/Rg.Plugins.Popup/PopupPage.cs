@@ -1,6 +1,7 @@
 // Stand-in for the Rg.Plugins.Popup package (not served by NuGet here): a page shown over the app
 // through PopupNavigation. A headless host raises a touch outside the popup's content through
-// SendBackgroundClick.
+// SendBackgroundClick, and the back key through SendBackButtonPressed (the host removes the popup
+// unless it answers true).
 using System.Linq;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Services;
@@ -57,6 +58,15 @@ namespace Rg.Plugins.Popup.Pages
 
             await PopupNavigation.Instance.RemovePageAsync(this);
             return true;
+        }
+
+        /// <summary>
+        /// Whether the popup keeps the back key: false (the default) lets the back key remove it. A plain
+        /// Page would try a modal pop, as it is parented to the Application, and keep the key.
+        /// </summary>
+        protected override bool OnBackButtonPressed()
+        {
+            return false;
         }
 
         /// <summary>Whether a touch on the background closes the popup; by default CloseWhenBackgroundIsClicked.</summary>
