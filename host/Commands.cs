@@ -22,7 +22,7 @@ namespace Norrerex.Sit.Mobile.Host
     {
         public const string Help =
             "commands: menu | go ROUTE | tap TEXT | set TEXT VALUE | back | pin LABEL|N|line N|cluster N | rotate | offline | online | "
-            + "gps on|off | location LAT LON | push TITLE BODY TYPE ID (- for none) | sleep | resume | quit | (empty line: show again)";
+            + "gps on|off | permission granted|denied|never | location LAT LON | push TITLE BODY TYPE ID (- for none) | sleep | resume | quit | (empty line: show again)";
 
         private readonly Application _app;
 
@@ -69,7 +69,9 @@ namespace Norrerex.Sit.Mobile.Host
                 case "tap": return TapOn(rest);
                 case "set":
                     if (args.Count < 2) throw new ArgumentException("set TEXT VALUE");
-                    Find(string.Join(" ", args.SkipLast(1)), settable: true).Set(args.Last());
+                    var control = Find(string.Join(" ", args.SkipLast(1)), settable: true);
+                    Reachable(control);
+                    control.Set(args.Last());
                     return Task.CompletedTask;
                 case "back": return Back(shell);
                 case "pin": return PinTap(rest);
@@ -77,6 +79,7 @@ namespace Norrerex.Sit.Mobile.Host
                 case "offline": Phone.SetOnline(false); return Task.CompletedTask;
                 case "online": Phone.SetOnline(true); return Task.CompletedTask;
                 case "gps": Phone.SetGps(rest.Trim().ToLowerInvariant() == "on"); return Task.CompletedTask;
+                case "permission": Phone.SetPermission(rest); return Task.CompletedTask;
                 case "location":
                     Geolocation.CurrentLocation = new Location(Number(args, 0), Number(args, 1));
                     return Task.CompletedTask;
@@ -176,12 +179,31 @@ namespace Norrerex.Sit.Mobile.Host
             throw new ArgumentException($"nothing on the screen shows \"{text}\"");
         }
 
+        // A finger changes no control that is disabled, nor one that is input-transparent: the touch goes
+        // to what holds it (a row whose tap command changes the model), which "tap" reaches.
+        private static void Reachable(Line control)
+        {
+            if (control.Element is VisualElement { IsEnabled: false })
+                throw new ArgumentException($"\"{control.Text}\" is disabled: it takes no touch");
+            if (!Touch.Transparent(control.Element)) return;
+            var taker = Touch.Taker(control.Element);
+            var shown = taker == null ? null : Screen.Read().Lines.FirstOrDefault(l => l.Tap != null && Holds(taker, l.Element));
+            throw new ArgumentException($"\"{control.Text}\" is input-transparent: a touch there goes "
+                                        + (shown == null ? "to nothing that takes it" : $"to what holds it: tap \"{shown.Text}\""));
+        }
+
+        private static bool Holds(Element holder, Element element)
+        {
+            for (var e = element; e != null; e = e.Parent)
+                if (e == holder) return true;
+            return false;
+        }
+
         private static bool Near(Element label, Element control)
         {
             var up = label?.Parent;
             for (var i = 0; i < 3 && up != null; i++, up = up.Parent)
-                for (var e = control; e != null; e = e.Parent)
-                    if (e == up) return true;
+                if (Holds(up, control)) return true;
             return false;
         }
 

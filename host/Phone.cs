@@ -1,7 +1,8 @@
 // The phone's part on this machine: the start that the Android head makes (MainActivity: Forms.Init,
 // the device services, LoadApplication(new App())), and the phone's own state that the host and the
-// tests drive: screen and orientation, network, location services, the app's stored data; and
-// PowerOn, the phone just switched on with the app installed afresh and not running: each test's start.
+// tests drive: screen and orientation, network, location services, the permission's answer, the app's
+// stored data; and PowerOn, the phone just switched on with the app installed afresh and not running:
+// each test's start.
 using System;
 using System.IO;
 using System.Linq;
@@ -12,6 +13,7 @@ using System.Threading;
 using Hubs.Client;
 using Norrerex.Sit.Mobile.Autofac;
 using Plugin.Permissions;
+using Plugin.Permissions.Abstractions;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -145,6 +147,22 @@ namespace Norrerex.Sit.Mobile.Host
         {
             Geolocation.GpsEnabled = on;
             DeviceServices.BroadcastGps();
+        }
+
+        /// <summary>
+        /// What the phone reports and answers for the app's permission: granted; denied (the app may ask,
+        /// the user says no); never (denied, and the phone won't ask again: no rationale).
+        /// </summary>
+        public static void SetPermission(string answer)
+        {
+            var prompt = (PermissionsImplementation)CrossPermissions.Current;
+            (prompt.Status, prompt.RequestAnswer, prompt.ShowRationale) = answer.Trim().ToLowerInvariant() switch
+            {
+                "granted" => (PermissionStatus.Granted, PermissionStatus.Granted, true),
+                "denied" => (PermissionStatus.Denied, PermissionStatus.Denied, true),
+                "never" => (PermissionStatus.Denied, PermissionStatus.Denied, false),
+                _ => throw new ArgumentException("permission granted|denied|never"),
+            };
         }
 
         /// <summary>"Clear storage" in the phone's settings: the app's settings file and cache folder go (next start is a first start).</summary>

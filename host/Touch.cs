@@ -1,6 +1,7 @@
 // The phone's part on this machine: what a finger does. A tap on an element runs what the first
-// element that takes touches, from it up to its page, runs: a button's click, a switch's toggle, a
-// tap gesture (XamEffects' Commands.Tap is one), a cell's tap, a list row's selection, a flyout row.
+// element that takes touches, from it up to its page, runs (an input-transparent one passes the touch
+// on): a button's click, a switch's toggle, a tap gesture (XamEffects' Commands.Tap is one), a cell's
+// tap, a list row's selection, a flyout row.
 // "set" changes what a picker, time picker, entry or switch holds, as the phone's own editor would.
 using System;
 using System.Globalization;
@@ -16,15 +17,29 @@ namespace Norrerex.Sit.Mobile.Host
         public static readonly ConditionalWeakTable<Element, Action> RowTaps = new ConditionalWeakTable<Element, Action>();
 
         /// <summary>The action of the element or of its nearest ancestor that takes touches, up to its page.</summary>
-        public static Action Of(Element element)
+        public static Action Of(Element element) => Taker(element) is Element taker ? Own(taker) : null;
+
+        /// <summary>
+        /// What a touch on the element reaches: the element or its nearest ancestor that takes touches and is
+        /// not input-transparent (the touch goes through it to what holds it); null when disabled or none.
+        /// </summary>
+        public static Element Taker(Element element)
         {
             for (var e = element; e != null && !(e is Page) && !(e is Shell); e = e.Parent)
             {
                 if (e is VisualElement { IsEnabled: false }) return null;
-                var action = Own(e);
-                if (action != null) return action;
+                if (!Transparent(e) && Own(e) != null) return e;
             }
             return null;
+        }
+
+        /// <summary>Whether touches go through the element: it is input-transparent, or inside a layout that is and cascades it.</summary>
+        public static bool Transparent(Element element)
+        {
+            if (element is VisualElement { InputTransparent: true }) return true;
+            for (var e = element.Parent; e != null && !(e is Page); e = e.Parent)
+                if (e is Layout { InputTransparent: true, CascadeInputTransparent: true }) return true;
+            return false;
         }
 
         /// <summary>The first action inside the element (for a control named by its ClassId, such as a map button).</summary>
