@@ -3,7 +3,8 @@
 // app's ServerUrl (default http://127.0.0.1:5080/sit). Each answer is computed, in French or
 // English, from the records of one data file (data.json beside this project, or `--data PATH`);
 // notification profiles that the app posts are kept in profiles.json beside that file, the last
-// one for each device. JSON is written with the app's own entities (003) and Newtonsoft.Json, so
+// one for each device. While the data file cannot be read, the JSON routes answer with an error
+// envelope (Unreadable). JSON is written with the app's own entities (003) and Newtonsoft.Json, so
 // the names are those the app reads.
 //   dotnet run --project stubs/Server -- [--urls http://127.0.0.1:5080] [--data PATH] [--pathbase /sit]
 using System.Globalization;
@@ -47,7 +48,7 @@ app.UseRouting();
 
 Data D() => Data.Load(dataPath);   // read at every request: a changed file is seen at once
 const string Lang = "{lang:regex(^(fr|en)$)}";
-var v4 = app.MapGroup($"/{Lang}/api/v4/mobile");
+var v4 = app.MapGroup($"/{Lang}/api/v4/mobile").AddEndpointFilter(Unreadable);
 
 v4.MapGet("/Carte", () => Answer(new InfoCarte
 {
@@ -137,7 +138,7 @@ app.MapGet($"/{Lang}/api/v1/mobileversion/AppConfig", (string lang,
         Mandatory = release.Minimum != null && Full(version) < Full(release.Minimum),
         EmptyCache = Data.When(release.EmptyCache).ToLocalTime().ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture),
     });
-});
+}).AddEndpointFilter(Unreadable);
 
 app.MapGet($"/{Lang}/mobile/Detail/{{type}}/{{id}}", (string lang, string type, string id) =>
     Detail.Find(D(), type, id, lang) is { } card
@@ -165,6 +166,16 @@ app.MapPost("/RegisterDeviceNotification.ashx", async (HttpRequest request) =>
 });
 
 app.Run();
+
+// While the data file cannot be read, a JSON route answers as a server in trouble does: status 200 and
+// an envelope whose message says so (missing: ServerDown; not valid JSON: InternalError).
+async ValueTask<object> Unreadable(EndpointFilterInvocationContext context, EndpointFilterDelegate next)
+{
+    try { Data.Load(dataPath); }
+    catch (IOException e) { return Answer<object>(null, message: new ApiMessage(ErrorTypes.ServerDown, e.Message)); }
+    catch (JsonException e) { return Answer<object>(null, message: new ApiMessage(ErrorTypes.InternalError, e.Message)); }
+    return await next(context);
+}
 
 // The envelope every JSON route answers with: {"data": …, "messages": […]}.
 static IResult Answer<T>(T data, int status = 200, ApiMessage message = null)
