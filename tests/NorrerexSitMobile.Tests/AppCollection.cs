@@ -27,11 +27,9 @@ namespace Norrerex.Sit.Mobile.Tests
             _phoneData = Directory.CreateTempSubdirectory("norrerex-tests-phone-").FullName;
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", _phoneData);
             if (Answers()) return;   // a server started by hand already answers there
-            var root = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "NorrerexSitMobile.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
             var start = new ProcessStartInfo("dotnet", $"run --project stubs/Server -- --urls {Url}")
             {
-                WorkingDirectory = root, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
+                WorkingDirectory = Root(), UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
             };
             start.Environment.Remove("XDG_DATA_HOME");
             _server = Process.Start(start);
@@ -46,6 +44,14 @@ namespace Norrerex.Sit.Mobile.Tests
                     throw new InvalidOperationException($"the stub server did not start on {Url}");
                 Thread.Sleep(500);
             }
+        }
+
+        /// <summary>The repository's root, where NorrerexSitMobile.sln is.</summary>
+        public static string Root()
+        {
+            var root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "NorrerexSitMobile.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            return root;
         }
 
         private static bool Answers()

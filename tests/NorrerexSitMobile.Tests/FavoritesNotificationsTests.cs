@@ -37,11 +37,18 @@ namespace Norrerex.Sit.Mobile.Tests
         private static void Save(params string[] ids) => UiLoop.Run(() => Settings.SavedCameras =
             ids.Select(id => new FavoritesCameras { Id = id, DetailUrl = "Camera/" + id, Location = "old" }).ToList());
 
-        private static string ProfilesFile()
+        private static string ProfilesFile() => Path.Combine(ServerFixture.Root(), "stubs", "Server", "profiles.json");
+
+        // Warnings on, no road chosen, and the region Capitale-Nationale open on the regions page.
+        private static Commands CapitaleNationale()
         {
-            var root = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "NorrerexSitMobile.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            return Path.Combine(root, "stubs", "Server", "profiles.json");
+            var c = Start();
+            c.Execute("go Notifications");
+            c.Execute($"tap {AppResources.Reset}");
+            c.Execute($"set {AppResources.Warnings} on");
+            c.Execute($"tap {AppResources.RegionsRoutesTitle}");
+            c.Execute("tap Capitale-Nationale");
+            return c;
         }
 
         private static JToken Profile() => JObject.Parse(File.ReadAllText(ProfilesFile()))[Settings.InstallationId];
@@ -131,12 +138,7 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public void Roads_chosen_in_a_region_are_kept_and_posted_when_the_page_is_left()
         {
-            var c = Start();
-            c.Execute("go Notifications");
-            c.Execute($"tap {AppResources.Reset}");
-            c.Execute($"set {AppResources.Warnings} on");
-            c.Execute($"tap {AppResources.RegionsRoutesTitle}");
-            c.Execute("tap Capitale-Nationale");
+            var c = CapitaleNationale();
             c.Execute("tap 40");
             Assert.Equal(new[] { 40 }, Container.Resolve<INotificationSettingService>().DictionaryEnabledNotifications.Value[3]);
 
@@ -148,6 +150,18 @@ namespace Norrerex.Sit.Mobile.Tests
             Assert.Equal(all, profile["RegionEtRoutes"]["3"].ToObject<int[]>());
             Assert.Equal(new[] { "A" }, profile["Themes"].ToObject<string[]>());
             Assert.Equal(("fr", Settings.InstallationId), ((string)profile["Langue"], (string)profile["Token"]));
+        }
+
+        [Fact]
+        public void A_road_switch_takes_no_set_and_a_touch_on_it_goes_to_its_row()
+        {
+            var c = CapitaleNationale();
+
+            Assert.Contains("input-transparent: a touch there goes to what holds it: tap \"40\"", LifeCycleTests.Printed(() => c.Execute("set 40 on")));
+            Assert.DoesNotContain("switch on", Texts());
+
+            c.Execute("tap \"switch off\"");   // the region's "all" switch, first on the page
+            Assert.DoesNotContain("switch off", Texts());
         }
 
         [Fact]

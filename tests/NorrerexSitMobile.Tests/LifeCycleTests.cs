@@ -24,7 +24,6 @@ using Norrerex.Sit.Mobile.Services.Implementations;
 using Norrerex.Sit.Mobile.Services.Interfaces;
 using Norrerex.Sit.Mobile.ViewModels.Flyout;
 using Norrerex.Sit.Mobile.ViewModels.Notifications;
-using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
@@ -56,7 +55,7 @@ namespace Norrerex.Sit.Mobile.Tests
 
         private static bool Shows(string text) => UiLoop.Run(Screen.Read).Lines.Any(line => line.Text == text);
 
-        private static string Printed(Action action)
+        internal static string Printed(Action action)
         {
             var output = new StringWriter();
             var screen = Console.Out;
@@ -179,18 +178,48 @@ namespace Norrerex.Sit.Mobile.Tests
             Assert.False(Shows<NoInternetModal>());
         }
 
-        [Fact]
-        public async Task A_server_down_answer_shows_the_slow_server_bar_and_is_asked_again()
+        [Theory]
+        [InlineData(null, nameof(AppResources.SlowServer))]            // the data file is missing: ServerDown
+        [InlineData("{", nameof(AppResources.ServiceUnavailable))]     // not valid JSON: InternalError
+        public void While_the_server_cannot_read_its_data_a_bar_shows_then_the_map_loads(string broken, string bar)
         {
+            var data = Path.Combine(ServerFixture.Root(), "stubs", "Server", "data.json");
             Phone.PowerOn();
-            var server = new ServerService(Container.Resolve<IConfig>(), Container.Resolve<IModalService>(), Container.Resolve<IBarrel>(),
-                new Answers("{\"data\":null,\"messages\":[{\"error\":400,\"message\":\"\"}]}", "{\"data\":[\"a\"],\"messages\":[]}"));
+            File.Move(data, data + ".aside");
+            Task launch;
+            try
+            {
+                if (broken != null) File.WriteAllText(data, broken);
+                launch = Task.Run(Phone.Launch);
+                // The app's language (French) is set once it starts: the bar's text is read then.
+                Assert.True(SpinWait.SpinUntil(() => PopupNavigation.Instance.PopupStack.OfType<SnackBarModal>()
+                    .Any(m => m.Message == AppResources.ResourceManager.GetString(bar, AppResources.Culture)), 8000));
+                Assert.DoesNotContain(UiLoop.Run(Screen.Read).Lines, line => line.Text.Contains(" 6 pins"));
+            }
+            finally
+            {
+                File.Delete(data);
+                File.Move(data + ".aside", data);
+            }
+            launch.Wait();
 
-            var answer = server.Get<List<string>>("route", retry: true).ToTask();
-            await Task.Delay(500);
+            Assert.True(SpinWait.SpinUntil(() => UiLoop.Run(Screen.Read).Lines.Any(line => line.Text.StartsWith("map (Street): 6 pins")), 8000));
+        }
 
-            Assert.Equal(AppResources.SlowServer, PopupNavigation.Instance.PopupStack.OfType<SnackBarModal>().Single().Message);
-            Assert.Equal(new[] { "a" }, (await answer).Data);
+        [Fact]
+        public void Back_closes_the_ad_and_the_update_of_a_second_start_one_at_a_time()
+        {
+            var phone = Start();
+            phone.Execute("tap Plus tard");
+            phone.Execute("tap accepte");
+            phone = new Commands(Phone.Launch());
+            Assert.True(Shows<AdvertisementModal>() && Shows<ReleaseModal>());   // either may be on top
+
+            phone.Execute("back");
+            Assert.Single(PopupNavigation.Instance.PopupStack);
+            phone.Execute("back");
+
+            Assert.Empty(PopupNavigation.Instance.PopupStack);
         }
 
         [Fact]
@@ -204,9 +233,7 @@ namespace Norrerex.Sit.Mobile.Tests
 
             var id = Container.Resolve<ISettingService>().InstallationId;
             Assert.NotEqual("", id);
-            var root = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "NorrerexSitMobile.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            var profile = JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs/Server/profiles.json")))[id];
+            var profile = JObject.Parse(File.ReadAllText(Path.Combine(ServerFixture.Root(), "stubs/Server/profiles.json")))[id];
             Assert.Equal(new[] { "m" }, profile["Themes"].ToObject<string[]>());
         }
 
@@ -226,13 +253,12 @@ namespace Norrerex.Sit.Mobile.Tests
         {
             var phone = Start();
             var config = Container.Resolve<IConfig>();
-            var permissions = (PermissionsImplementation)CrossPermissions.Current;
             Container.Resolve<NotificationsViewModel>().IsGeneralNotifcationsEnabled = true;
 
             phone.Execute("sleep");
             Assert.Equal(Config.State.Sleeping, config.AppState.Value);
             Assert.True(Container.Resolve<ISettingService>().NotificationsModel.IsGeneralNotifcationsEnabled);
-            permissions.Status = PermissionStatus.Denied;
+            phone.Execute("permission denied");
             phone.Execute("offline");
             phone.Execute("back");
             phone.Execute("resume");

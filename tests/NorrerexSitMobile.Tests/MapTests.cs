@@ -14,8 +14,6 @@ using Norrerex.Sit.Mobile.Host;
 using Norrerex.Sit.Mobile.Modals.NoGpsSetting;
 using Norrerex.Sit.Mobile.Services.Interfaces;
 using Norrerex.Sit.Mobile.ViewModels.Map;
-using Plugin.Permissions;
-using Plugin.Permissions.Abstractions;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -184,7 +182,6 @@ namespace Norrerex.Sit.Mobile.Tests
         [Fact]
         public void The_gps_button_shows_the_user_or_asks_for_location_or_permission()
         {
-            var phone = (PermissionsImplementation)CrossPermissions.Current;
             var settings = Start();
             var viewModel = (MapViewModel)UiLoop.Run(() => Shell.Current.CurrentPage).BindingContext;
             var console = Console.Out;
@@ -197,8 +194,7 @@ namespace Norrerex.Sit.Mobile.Tests
                 Do("gps off");
                 Assert.False(viewModel.IsGpsEnabled);
 
-                phone.Status = PermissionStatus.Denied;
-                phone.ShowRationale = false;
+                Do("permission never");
                 var said = new StringWriter();
                 Console.SetOut(said);
                 Do("tap Gps", "tap Paramètres");
