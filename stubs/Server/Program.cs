@@ -169,12 +169,12 @@ app.Run();
 
 // While the data file cannot be read, a JSON route answers as a server in trouble does: status 200 and
 // an envelope whose message says so (missing: ServerDown; not valid JSON: InternalError).
+// The route's own read of the file (D()) is what fails, so the file is read once a request.
 async ValueTask<object> Unreadable(EndpointFilterInvocationContext context, EndpointFilterDelegate next)
 {
-    try { Data.Load(dataPath); }
+    try { return await next(context); }
     catch (IOException e) { return Answer<object>(null, message: new ApiMessage(ErrorTypes.ServerDown, e.Message)); }
     catch (JsonException e) { return Answer<object>(null, message: new ApiMessage(ErrorTypes.InternalError, e.Message)); }
-    return await next(context);
 }
 
 // The envelope every JSON route answers with: {"data": …, "messages": […]}.
