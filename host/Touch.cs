@@ -17,20 +17,23 @@ namespace Norrerex.Sit.Mobile.Host
         public static readonly ConditionalWeakTable<Element, Action> RowTaps = new ConditionalWeakTable<Element, Action>();
 
         /// <summary>The action of the element or of its nearest ancestor that takes touches, up to its page.</summary>
-        public static Action Of(Element element) => Taker(element) is Element taker ? Own(taker) : null;
+        public static Action Of(Element element) => Reach(element).action;
 
         /// <summary>
         /// What a touch on the element reaches: the element or its nearest ancestor that takes touches and is
         /// not input-transparent (the touch goes through it to what holds it); null when disabled or none.
         /// </summary>
-        public static Element Taker(Element element)
+        public static Element Taker(Element element) => Reach(element).taker;
+
+        private static (Element taker, Action action) Reach(Element element)
         {
             for (var e = element; e != null && !(e is Page) && !(e is Shell); e = e.Parent)
             {
-                if (e is VisualElement { IsEnabled: false }) return null;
-                if (!Transparent(e) && Own(e) != null) return e;
+                if (e is VisualElement { IsEnabled: false }) return default;
+                var action = Transparent(e) ? null : Own(e);
+                if (action != null) return (e, action);
             }
-            return null;
+            return default;
         }
 
         /// <summary>Whether touches go through the element: it is input-transparent, or inside a layout that is and cascades it.</summary>
