@@ -8,11 +8,16 @@ using System.Threading;
 using System.Threading.Tasks;
 using MonkeyCache;
 using Norrerex.Sit.Mobile.Autofac;
+using Autofac;
 using Norrerex.Sit.Mobile.Commun.AppMobile;
 using Norrerex.Sit.Mobile.Configs;
+using Norrerex.Sit.Mobile.Entities.Map;
 using Norrerex.Sit.Mobile.Host;
 using Norrerex.Sit.Mobile.Services.Implementations;
 using Norrerex.Sit.Mobile.Services.Interfaces;
+using Norrerex.Sit.Mobile.ViewModels.About;
+using Norrerex.Sit.Mobile.ViewModels.Destinations;
+using Norrerex.Sit.Mobile.ViewModels.FilterTheme;
 using Xunit;
 
 namespace Norrerex.Sit.Mobile.Tests
@@ -90,6 +95,41 @@ namespace Norrerex.Sit.Mobile.Tests
 
             Assert.Equal(1, handler.Requests);
             Assert.Equal(new[] { "a" }, second.Data);
+        }
+
+        [Fact]
+        public void Answers_without_data_leave_the_destinations_filters_links_and_map_empty()
+        {
+            Phone.PowerOn();
+            Phone.Launch();
+            var config = Container.Resolve<IConfig>();
+            Container.Resolve<IBarrel>().EmptyAll();   // every answer below comes from the server
+            using var scope = Container.IContainer.BeginLifetimeScope(b =>
+            {
+                b.Register(c => new ServerService(config, c.Resolve<IModalService>(), c.Resolve<IBarrel>(),
+                    Envelope("{\"data\":null,\"messages\":[]}"))).As<IServerService>();
+                b.RegisterType<DestinationsViewModel>();
+                b.RegisterType<FilterThemeViewModel>();
+                b.RegisterType<AboutViewModel>();
+            });
+            MapData map = null;
+
+            var printed = LifeCycleTests.Printed(() =>
+            {
+                UiLoop.Run(() => map = new MapData(scope.Resolve<IServerService>(), config));
+                UiLoop.Settle();
+            });
+            var (destinations, filters, about) = UiLoop.Run(() =>
+                (scope.Resolve<DestinationsViewModel>(), scope.Resolve<FilterThemeViewModel>(), scope.Resolve<AboutViewModel>()));
+            UiLoop.Settle();
+
+            Assert.DoesNotContain("the app threw", printed);
+            Assert.False(map.DataLoaded.Value);
+            Assert.Equal(2, destinations.Destinations.Count);
+            Assert.All(destinations.Destinations, Assert.Empty);
+            Assert.True(filters.HasFilters);
+            Assert.Empty(filters.ThemesButtons);
+            Assert.Null(about.TermsUrl);
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace Norrerex.Sit.Mobile.Entities.Map
             DataLoaded = new BehaviorSubject<bool>(false);
 
             // The first load starts immediately; DataLoaded stays false until it finishes.
-            LoadMapData().Subscribe((x) => DataLoaded.OnNext(x));
+            LoadMapData().Subscribe((x) => DataLoaded.OnNext(x), (e) => { });
 
             // refresh timer
             Device.StartTimer(TimeSpan.FromSeconds(_config.ServerSecondsRefreshRate), () =>
@@ -38,7 +38,7 @@ namespace Norrerex.Sit.Mobile.Entities.Map
                 // instead of loading.
                 if (_config.AppState.Value == Configs.Config.State.Normal)
                 {
-                    LoadMapData().Subscribe((x) => DataLoaded.OnNext(x));
+                    LoadMapData().Subscribe((x) => DataLoaded.OnNext(x), (e) => { });
                 }
                 else _needRefresh = true;
                 // Returning true keeps the timer running for the life of the app.
@@ -52,7 +52,7 @@ namespace Norrerex.Sit.Mobile.Entities.Map
                 // background.
                 if (_needRefresh && _config.AppState.Value == Norrerex.Sit.Mobile.Configs.Config.State.Normal)
                 {
-                    LoadMapData().Subscribe((x) => DataLoaded.OnNext(x));
+                    LoadMapData().Subscribe((x) => DataLoaded.OnNext(x), (e) => { });
                     _needRefresh = false;
                 }
             });
@@ -106,8 +106,8 @@ namespace Norrerex.Sit.Mobile.Entities.Map
                     Evenements.LoadWarnings(_icons),
                     Routes.LoadMap(),
                 };
-                // The three loads run in parallel; if any fails, the observable errors and
-                // DataLoaded gets no true value for this run.
+                // The three loads run in parallel; if any fails, the observable errors, the
+                // subscribers drop the error and DataLoaded gets no value for this run.
                 await Task.WhenAll(listTasks);
 
                 _refreshDate = DateTime.UtcNow;

@@ -103,21 +103,20 @@ namespace Norrerex.Sit.Mobile.ViewModels.About
             _serverService.Get<Url>(Constantes.ApiRouteTermeGeneral, true, true)
                 .Subscribe(url =>
                 {
-                    // Assumes the response carries Data; a null Data here throws inside the
-                    // subscription.
-                    TermsUrl = url.Data.UrlServer;
+                    // A response without Data leaves no link.
+                    TermsUrl = url.Data?.UrlServer;
                 });
 
             _serverService.Get<Url>(Constantes.ApiRoutePrivacy, true, true)
                 .Subscribe(url =>
                 {
-                    PrivacyUrl = url.Data.UrlServer;
+                    PrivacyUrl = url.Data?.UrlServer;
                 });
 
             _serverService.Get<Url>(Constantes.ApiRouteCopyright, true, true)
                 .Subscribe(url =>
                 {
-                    CopyrightUrl = url.Data.UrlServer;
+                    CopyrightUrl = url.Data?.UrlServer;
                 });
         }
 

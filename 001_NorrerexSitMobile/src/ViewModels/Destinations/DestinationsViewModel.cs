@@ -74,8 +74,9 @@ namespace Norrerex.Sit.Mobile.ViewModels.Destinations
                 var regionsTask = await _serverService.Get<List<Destination>>(Constantes.ApiRouteRegions, true, true);
                 var municipalitiesTask = await _serverService.Get<List<Destination>>(Constantes.ApiRouteMunicipalites, true, true);
 
-                toReturn.Add(new DestinationsGroup(AppResources.Regions, regionsTask.Data.OrderBy(x => x.Name).ToList()));
-                toReturn.Add(new DestinationsGroup(AppResources.Municipalities, municipalitiesTask.Data.OrderBy(x => x.Name).ToList()));
+                // A response without data gives an empty group.
+                toReturn.Add(new DestinationsGroup(AppResources.Regions, (regionsTask.Data ?? new List<Destination>()).OrderBy(x => x.Name).ToList()));
+                toReturn.Add(new DestinationsGroup(AppResources.Municipalities, (municipalitiesTask.Data ?? new List<Destination>()).OrderBy(x => x.Name).ToList()));
 
                 return toReturn;
             });

@@ -204,7 +204,8 @@ namespace Norrerex.Sit.Mobile.ViewModels.FilterTheme
                 response =>
                 {
                     var buf = new List<BoutonTheme>();
-                    response.Data.ForEach(boutonTheme =>
+                    // A response without data gives no buttons.
+                    response.Data?.ForEach(boutonTheme =>
                     {
                         boutonTheme.ActiveCommand = new Command(() =>
                         {
