@@ -95,6 +95,8 @@ namespace Norrerex.Sit.Mobile.Tests
             Assert.Equal(later, Shows("[Plus tard]"));
             phone.Execute("tap Plus tard");
             Assert.Equal(!later, Shows<ReleaseModal>());
+            phone.Execute("back");   // nor does the back key close a mandatory one
+            Assert.Equal(!later, Shows<ReleaseModal>());
         }
 
         [Fact]
@@ -172,6 +174,7 @@ namespace Norrerex.Sit.Mobile.Tests
         {
             var phone = Start();
             phone.Execute("offline");
+            phone.Execute("back");
             Assert.True(Shows<NoInternetModal>());
             Assert.Contains("[phone] opens the phone's settings", Printed(() => phone.Execute("tap Paramètres")));
             phone.Execute("online");
@@ -260,7 +263,7 @@ namespace Norrerex.Sit.Mobile.Tests
             Assert.True(Container.Resolve<ISettingService>().NotificationsModel.IsGeneralNotifcationsEnabled);
             phone.Execute("permission denied");
             phone.Execute("offline");
-            phone.Execute("back");
+            Phone.ClearPopups();
             phone.Execute("resume");
 
             Assert.Equal(Config.State.Normal, config.AppState.Value);

@@ -40,7 +40,7 @@ namespace Norrerex.Sit.Mobile.Modals.NoInternet
         /// </summary>
         protected override bool OnBackButtonPressed()
         {
-            return false;          
+            return true;
         }
         protected override bool OnBackgroundClicked()
         {

@@ -20,9 +20,12 @@ namespace Norrerex.Sit.Mobile.Modals.Release
             BindingContext = appViewModel;
         }
 
+        /// <summary>
+        /// The back key closes an update that may be postponed; a mandatory one keeps it.
+        /// </summary>
         protected override bool OnBackButtonPressed()
         {
-            return false;
+            return !((ReleaseModalViewModel)BindingContext).LaterActionVisible;
         }
 
         protected override bool OnBackgroundClicked()
