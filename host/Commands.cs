@@ -22,7 +22,7 @@ namespace Norrerex.Sit.Mobile.Host
     {
         public const string Help =
             "commands: menu | go ROUTE | tap TEXT | set TEXT VALUE | back | pin LABEL|N|line N|cluster N | rotate | offline | online | "
-            + "gps on|off | permission granted|denied|never | location LAT LON | push TITLE BODY TYPE ID (- for none) | sleep | resume | quit | (empty line: show again)";
+            + "gps on|off | permission granted|denied|never|unasked | location LAT LON | push TITLE BODY TYPE ID (- for none) | sleep | resume | quit | (empty line: show again)";
 
         private readonly Application _app;
 

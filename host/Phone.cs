@@ -151,7 +151,8 @@ namespace Norrerex.Sit.Mobile.Host
 
         /// <summary>
         /// What the phone reports and answers for the app's permission: granted; denied (the app may ask,
-        /// the user says no); never (denied, and the phone won't ask again: no rationale).
+        /// the user says no); never (denied, and the phone won't ask again: no rationale); unasked (never
+        /// asked, as after an install: no rationale yet, and the user says yes when asked).
         /// </summary>
         public static void SetPermission(string answer)
         {
@@ -161,7 +162,8 @@ namespace Norrerex.Sit.Mobile.Host
                 "granted" => (PermissionStatus.Granted, PermissionStatus.Granted, true),
                 "denied" => (PermissionStatus.Denied, PermissionStatus.Denied, true),
                 "never" => (PermissionStatus.Denied, PermissionStatus.Denied, false),
-                _ => throw new ArgumentException("permission granted|denied|never"),
+                "unasked" => (PermissionStatus.Denied, PermissionStatus.Granted, false),
+                _ => throw new ArgumentException("permission granted|denied|never|unasked"),
             };
         }
 

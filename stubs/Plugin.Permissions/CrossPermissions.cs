@@ -4,7 +4,7 @@
 //   var phone = (PermissionsImplementation)CrossPermissions.Current;
 //   phone.Status = PermissionStatus.Denied;      // what a check returns now
 //   phone.RequestAnswer = PermissionStatus.Granted; // what the user answers when prompted
-//   phone.ShowRationale = false;                 // false: the user chose "don't ask again"
+//   phone.ShowRationale = false;                 // false: not asked yet, or the user chose "don't ask again"
 using System;
 using System.Threading.Tasks;
 using Plugin.Permissions.Abstractions;

@@ -14,6 +14,7 @@ using Norrerex.Sit.Mobile.Host;
 using Norrerex.Sit.Mobile.Modals.NoGpsSetting;
 using Norrerex.Sit.Mobile.Services.Interfaces;
 using Norrerex.Sit.Mobile.ViewModels.Map;
+using Plugin.Permissions.Abstractions;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -204,6 +205,10 @@ namespace Norrerex.Sit.Mobile.Tests
                 Assert.IsType<NoGpsSettingModal>(PopupNavigation.Instance.PopupStack.Single());
                 Do("tap Continuer");
                 Assert.Empty(PopupNavigation.Instance.PopupStack);
+
+                Do("permission unasked", "tap Gps");   // as after an install: no rationale yet, the phone asks
+                Assert.Empty(PopupNavigation.Instance.PopupStack);
+                Assert.Equal(PermissionStatus.Granted, Container.Resolve<IPermissionService>().UserPermission.Value);
             }
             finally { Console.SetOut(console); }
         }

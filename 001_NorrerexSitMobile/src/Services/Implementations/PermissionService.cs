@@ -48,15 +48,16 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
         {
             _permission = await _permissions.CheckPermissionStatusAsync<LocationPermission>();
 
-            // Rationale false with permission not granted is treated as the user having blocked
-            // the prompt, so the settings modal is shown instead of asking again.
-            var shouldAsk = await _permissions.ShouldShowRequestPermissionRationaleAsync(Permission.Location);
-
-            if (shouldAsk && _permission != PermissionStatus.Granted)
+            if (_permission != PermissionStatus.Granted)
             {
                 _permission = await RequestRuntimePermissionAsync();
             }
-            else if (!shouldAsk && _permission != PermissionStatus.Granted)
+
+            // The rationale is false both before the first prompt and once the user has blocked
+            // it, so it is read after asking: still refused without it, the settings modal shows.
+            var shouldAsk = await _permissions.ShouldShowRequestPermissionRationaleAsync(Permission.Location);
+
+            if (!shouldAsk && _permission != PermissionStatus.Granted)
             {
                 await _modalService.PushModalAsync(new NoGpsSettingModal(), true);
             }
