@@ -2,7 +2,10 @@
 using System.Linq;
 using Norrerex.Sit.Mobile.Autofac;
 using Norrerex.Sit.Mobile.Configs;
+using Norrerex.Sit.Mobile.Controls.Accordion;
 using Norrerex.Sit.Mobile.Controls.ApiState;
+using Norrerex.Sit.Mobile.Controls.Detail;
+using Norrerex.Sit.Mobile.Controls.Warnings;
 using Norrerex.Sit.Mobile.Host;
 using Norrerex.Sit.Mobile.Services.Interfaces;
 using Norrerex.Sit.Mobile.ViewModels.Map;
@@ -31,11 +34,28 @@ namespace Norrerex.Sit.Mobile.Tests
             return string.Join("\n", UiLoop.Run(Host.Screen.Read).Lines);
         }
 
+        // The accordion item of a warning region, from the line showing its name.
+        private static AccordionItemView Region(string name)
+        {
+            Element element = Host.Screen.Read().Lines.First(l => l.Text.StartsWith(name)).Element;
+            while (!(element is AccordionItemView)) element = element.Parent;
+            return (AccordionItemView)element;
+        }
+
         [Fact]
         public void A_warning_region_opens_its_cards_whose_gps_moves_the_map_and_stays_open_on_return()
         {
             var phone = Start();
             Assert.Contains("Montréal", Screen(phone, "tap Warnings"));
+            // A second region tapped while the first loads: the first one's cards still go to its own item.
+            UiLoop.Run(() =>
+            {
+                var lines = Host.Screen.Read().Lines;
+                foreach (var name in new[] { "Capitale", "Montr" }) lines.First(l => l.Text.StartsWith(name)).Tap();
+            });
+            UiLoop.Settle();
+            Assert.IsType<WarningControl>(UiLoop.Run(() => Region("Capitale").ItemContent));
+
             var open = Screen(phone, "tap Capitale");
             Assert.Contains("Vents violents sur le pont Pierre-Laporte", open);
             Assert.Contains("Période de dégel", open);
@@ -47,6 +67,8 @@ namespace Norrerex.Sit.Mobile.Tests
 
             Assert.Contains("camera 45.589,-73.504", Screen(phone, "tap \"icon f14e\""));
             Assert.IsType<Views.Map.Map>(UiLoop.Run(() => Shell.Current.CurrentPage));
+            var half = UiLoop.Run(() => new DetailGpsControl { Latitude = "46.8" });   // the longitude not bound yet
+            Assert.DoesNotContain("the app threw", LifeCycleTests.Printed(() => { UiLoop.Run(() => half.Command.Execute(null)); UiLoop.Settle(); }));
             Assert.Contains("Tunnel Louis-Hippolyte-La Fontaine", Screen(phone, "tap Warnings"));
         }
 

@@ -39,8 +39,8 @@ namespace Norrerex.Sit.Mobile.Controls.Detail
             _navigationService = Container.Resolve<INavigationService>();
             _modalService = Container.Resolve<IModalService>();
 
-            // Exceptions from OnClicked, including parse failures, escape through this async
-            // lambda rather than returning to the caller.
+            // Exceptions from OnClicked escape through this async lambda rather than returning to
+            // the caller.
             Command = new Command(async () =>
             {
                 await OnClicked();
@@ -70,13 +70,16 @@ namespace Norrerex.Sit.Mobile.Controls.Detail
         private async Task OnClicked()
         {
             // Both coordinates are parsed with the invariant culture, so the bound strings must
-            // use '.' as the decimal separator, e.g. "45.5". Double.Parse throws on an empty or
-            // malformed value, and the button is visible once either coordinate changes, so a tap
-            // can arrive with the other still empty.
+            // use '.' as the decimal separator, e.g. "45.5". The button is visible once either
+            // coordinate changes, so a tap can arrive with the other still empty: it does nothing.
+            if (!Double.TryParse(Latitude, NumberStyles.Float, CultureInfo.InvariantCulture, out var latitude)
+                || !Double.TryParse(Longitude, NumberStyles.Float, CultureInfo.InvariantCulture, out var longitude))
+                return;
+
             _destination = new Destination
             {
-                Lat = Double.Parse(Latitude.ToString(), CultureInfo.InvariantCulture),
-                Long = Double.Parse(Longitude.ToString(), CultureInfo.InvariantCulture),
+                Lat = latitude,
+                Long = longitude,
                 Zoom = 2
             };
 

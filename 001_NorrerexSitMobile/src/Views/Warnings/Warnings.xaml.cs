@@ -114,6 +114,8 @@ namespace Norrerex.Sit.Mobile.Views.Warnings
 
                     warningAccordion.ClearViews();
                     await warningAccordion.Inflate();
+                    // Another region was clicked during the load: the side panel is its now.
+                    if (_currentItem != accordionItemClickEventArgs.Item) return;
                 }
 
                 _warningControl = new WarningControl {Views = warningAccordion.WarningViews};
@@ -141,8 +143,10 @@ namespace Norrerex.Sit.Mobile.Views.Warnings
                     await warningAccordion.Inflate();
                 }
 
+                // The clicked item, not _currentItem: another region may have been clicked during
+                // the load.
                 _warningControl = new WarningControl {Views = warningAccordion.WarningViews};
-                _currentItem.ItemContent = _warningControl;
+                accordionItemClickEventArgs.Item.ItemContent = _warningControl;
             }
         }
     }
