@@ -8,8 +8,10 @@ using Newtonsoft.Json.Linq;
 using Norrerex.Sit.Mobile.Assets;
 using Norrerex.Sit.Mobile.Autofac;
 using Norrerex.Sit.Mobile.Commun.AppMobile;
+using Norrerex.Sit.Mobile.Controls.Notifications;
 using Norrerex.Sit.Mobile.Host;
 using Norrerex.Sit.Mobile.Services.Interfaces;
+using Norrerex.Sit.Mobile.ViewModels.Favorites;
 using Norrerex.Sit.Mobile.ViewModels.Notifications;
 using Xamarin.Forms;
 using Xunit;
@@ -85,9 +87,12 @@ namespace Norrerex.Sit.Mobile.Tests
             c.Execute("go Favorites");
             Assert.Contains("[icon f03a]", Texts());
 
+            var favorites = Container.Resolve<FavoritesViewModel>();
+            var camera = favorites.FavoritesCameras.Single();
             c.Execute("tap icon f00d");
             Assert.Empty(Settings.SavedCameras);
             Assert.Contains(AppResources.NoFavorites, Texts());
+            UiLoop.Run(() => favorites.DeleteCameraCommand.Execute(camera));   // a second delete of the row already gone
         }
 
         [Fact]
@@ -150,6 +155,23 @@ namespace Norrerex.Sit.Mobile.Tests
             Assert.Equal(all, profile["RegionEtRoutes"]["3"].ToObject<int[]>());
             Assert.Equal(new[] { "A" }, profile["Themes"].ToObject<string[]>());
             Assert.Equal(("fr", Settings.InstallationId), ((string)profile["Langue"], (string)profile["Token"]));
+        }
+
+        [Fact]
+        public void A_road_list_given_other_roads_shows_only_those_with_the_tap_command()
+        {
+            Start();
+            var tapped = new Command(() => { });
+            var list = UiLoop.Run(() => new CustomListView { CustomItemTemplate = new DataTemplate(typeof(RouteCell)), ItemClickCommand = tapped });
+            var road = new NotificationsRoute(15, "Autoroute");
+
+            UiLoop.Run(() => list.ItemsSource = new[] { new NotificationsRoute(40, "Autoroute"), new NotificationsRoute(73, "Autoroute") });
+            UiLoop.Run(() => list.ItemsSource = new[] { road });
+            var cell = (RouteCell)Assert.Single(list.Root[0]);
+            Assert.Equal((tapped, road), (cell.TappedCommand, cell.TappedCommandParameter));
+
+            UiLoop.Run(() => list.ItemsSource = null);
+            Assert.Empty(list.Root[0]);
         }
 
         [Fact]

@@ -43,8 +43,8 @@ namespace Norrerex.Sit.Mobile.Controls.Notifications
                 null,
                 BindingMode.TwoWay, propertyChanged: (bindable, oldValue, newValue) =>
                 {
-                    // Rows created after this point get no command from here; only cells already
-                    // in the section are updated.
+                    // Updates the cells already in the section; rows built later take the
+                    // command in ItemsChanged.
                     var listView = (CustomListView)bindable;
                     foreach (var item in listView.MainSection)
                     {
@@ -82,9 +82,9 @@ namespace Norrerex.Sit.Mobile.Controls.Notifications
             ICollection newValue)
         {
             var tableView = (CustomListView) bindable;
-            // The section is cleared only when the previous collection was empty, so rows from a
-            // non-empty previous source stay and the new rows are appended after them.
-            if (oldValue.Count == 0) tableView.MainSection.Clear();
+            // The rows of the previous source go; a null source leaves the section empty.
+            tableView.MainSection.Clear();
+            if (tableView.ItemsSource == null) return;
 
             var sections = new List<Cell>();
             // Rows are built from the current ItemsSource, which already holds newValue when this
@@ -95,6 +95,13 @@ namespace Norrerex.Sit.Mobile.Controls.Notifications
                 // next line throws.
                 var cell = tableView.CustomItemTemplate.CreateContent() as ViewCell;
                 cell.BindingContext = newItem;
+                // New rows take the command already bound, as the command's own change gives it
+                // to the rows already there.
+                if (cell is RouteCell routeCell)
+                {
+                    routeCell.TappedCommand = tableView.ItemClickCommand;
+                    routeCell.TappedCommandParameter = newItem as NotificationsRoute;
+                }
 
                 sections.Add(cell);
             }

@@ -98,13 +98,13 @@ namespace Norrerex.Sit.Mobile.Controls.Notifications
             get { return (ICommand)GetValue(TappedCommandProperty); }
             set { SetValue(TappedCommandProperty, value); }
         }
-        public static readonly BindableProperty TappedCommandProperty = BindableProperty.Create("TappedCommand", typeof(ICommand), typeof(CustomSwitchCell), null, BindingMode.OneWay);
+        public static readonly BindableProperty TappedCommandProperty = BindableProperty.Create("TappedCommand", typeof(ICommand), typeof(RouteCell), null, BindingMode.OneWay);
 
         public object TappedCommandParameter
         {
             get { return GetValue(TappedCommandParameterProperty); }
             set { SetValue(TappedCommandParameterProperty, value); }
         }
-        public static readonly BindableProperty TappedCommandParameterProperty = BindableProperty.Create("TappedCommandParameter", typeof(object), typeof(CustomSwitchCell), null, BindingMode.OneWay);
+        public static readonly BindableProperty TappedCommandParameterProperty = BindableProperty.Create("TappedCommandParameter", typeof(object), typeof(RouteCell), null, BindingMode.OneWay);
     }
 }

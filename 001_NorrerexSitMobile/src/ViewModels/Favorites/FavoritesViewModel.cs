@@ -55,7 +55,9 @@ namespace Norrerex.Sit.Mobile.ViewModels.Favorites
                 FavoritesCameras.Clear();
                 foreach (var item in _settingService.SavedCameras)
                 {
-                    FavoritesCameras.Add(await LoadCameraData(item));
+                    var camera = await LoadCameraData(item);
+                    if (FavoritesCameras.All(favoritesCamera => favoritesCamera.Id != item.Id))
+                        FavoritesCameras.Add(camera);
                 }
 
                 // HasCameras is only set to true here; it goes back to false only in DeleteCamera.
@@ -99,7 +101,11 @@ namespace Norrerex.Sit.Mobile.ViewModels.Favorites
             {
                 if (FavoritesCameras.All(favoritesCamera => favoritesCamera.Id != savedCamera.Id))
                 {
-                    FavoritesCameras.Add(await LoadCameraData(savedCamera));
+                    var camera = await LoadCameraData(savedCamera);
+                    // Checked again: another refresh or the language rebuild may have added it
+                    // during the fetch.
+                    if (FavoritesCameras.All(favoritesCamera => favoritesCamera.Id != savedCamera.Id))
+                        FavoritesCameras.Add(camera);
                 }
             }
 
@@ -161,8 +167,8 @@ namespace Norrerex.Sit.Mobile.ViewModels.Favorites
             OnPropertyChanged("FavoritesCameras");
 
             // If the deleted camera is the one open in the side panel, the panel goes back to the
-            // "select a camera" prompt.
-            if (deletedItem.Equals(_selectedCameraUrl))
+            // "select a camera" prompt. A camera no longer in the list deletes nothing shown.
+            if (deletedItem != null && deletedItem.Equals(_selectedCameraUrl))
             {
                 DetailView = new ContentView { Content = new Label { Text = AppResources.SelectCamera, HorizontalOptions = LayoutOptions.CenterAndExpand, VerticalOptions = LayoutOptions.CenterAndExpand } };
             }
