@@ -17,9 +17,9 @@ namespace Norrerex.Sit.Mobile.Converters
         {
             object result = null;
 
-            // A blank or whitespace string, or one that is not an absolute URI, gives null so no
-            // video source is bound.
-            if (!string.IsNullOrWhiteSpace(value.ToString()))
+            // A null, blank or whitespace value, or one that is not an absolute URI, gives null so
+            // no video source is bound.
+            if (!string.IsNullOrWhiteSpace(value?.ToString()))
             {
                 result = Uri.TryCreate(value.ToString(), UriKind.Absolute, out Uri uri) ? VideoSource.FromUri(value.ToString()) : null;
             }

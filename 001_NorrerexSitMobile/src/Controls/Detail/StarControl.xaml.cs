@@ -90,13 +90,10 @@ namespace Norrerex.Sit.Mobile.Controls.Detail
         {
             var star = (StarControl)bindable;
 
-            // Only ever sets IsFavorite to true; it is never cleared here, so reusing one control
-            // for a non-favourite camera keeps the star filled until a tap. Reads CameraId from
-            // the control, which already holds newValue when this runs.
-            if (star._settingService.SavedCameras.Any(cam => cam.Id == star.CameraId))
-            {
-                star.IsFavorite = true;
-            }
+            // Set for every camera bound, so reusing one control for a non-favourite camera
+            // empties the star. Reads CameraId from the control, which already holds newValue
+            // when this runs.
+            star.IsFavorite = star._settingService.SavedCameras.Any(cam => cam.Id == star.CameraId);
         }
 
         /// <summary>

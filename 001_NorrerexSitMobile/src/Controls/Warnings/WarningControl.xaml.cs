@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Diagnostics.CodeAnalysis;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -42,12 +43,12 @@ namespace Norrerex.Sit.Mobile.Controls.Warnings
 
         private void AddViews()
         {
-            // Children are appended on the main thread after this call returns. Earlier cards are
-            // never removed, so each reassignment adds to those already shown. A null Views throws
-            // inside the callback.
+            // Children are replaced on the main thread after this call returns: the cards of the
+            // list now set, none for a null Views.
             Device.BeginInvokeOnMainThread(() =>
             {
-                foreach (var warningView in Views)
+                container.Children.Clear();
+                foreach (var warningView in Views ?? Enumerable.Empty<WarningView>())
                 {
                     container.Children.Add(warningView);
                 }

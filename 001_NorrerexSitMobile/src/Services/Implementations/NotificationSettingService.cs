@@ -21,12 +21,11 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
         }
 
         /// <summary>
-        /// Swaps in a new subject instead of pushing a value, so existing subscribers stay attached
-        /// to the old subject and receive nothing from this call.
+        /// Pushes the new choices on the same subject, so existing subscribers receive them.
         /// </summary>
         public void ChangeEnabledNotifications(IDictionary<int, List<int>> enabledNotifications)
         {
-            DictionaryEnabledNotifications = new BehaviorSubject<IDictionary<int, List<int>>>(enabledNotifications); 
+            DictionaryEnabledNotifications.OnNext(enabledNotifications);
         }
 
         public bool HasRoutes()

@@ -67,9 +67,6 @@ namespace Norrerex.Sit.Mobile.ViewModels.Warnings
 
             var viewModel = new DetailViewModel();
 
-            var errorView = new WarningView(new ContentView()
-                {Content = new ServerError()});
-
             response.Data.ForEach(xaml =>
             {
                 if (xaml != null)
@@ -82,6 +79,9 @@ namespace Norrerex.Sit.Mobile.ViewModels.Warnings
                 }
                 else
                 {
+                    // A view of its own for each failed entry: a view shows under one parent only.
+                    var errorView = new WarningView(new ContentView()
+                        {Content = new ServerError()});
                     WarningViews.Enqueue(errorView);
                 }
             });
