@@ -39,9 +39,13 @@ namespace Norrerex.Sit.Mobile.Controls.FilterTheme {
         }
 
         /// <summary>
-        /// Every new ItemsSource resets the grid counters and re-subscribes to that collection.
+        /// Every new ItemsSource resets the grid counters and subscribes to that collection in place
+        /// of the previous one.
         /// </summary>
         public static void ItemsSourcePropertyChanged(BindableObject bindable, object oldValue, object newValue) {
+            if ( oldValue is ObservableCollection<BoutonTheme> oldSource ) {
+                oldSource.CollectionChanged -= ((ContainerFilter) bindable).ButtonAdded;
+            }
             ((ContainerFilter) bindable).Init();
         }
         #endregion

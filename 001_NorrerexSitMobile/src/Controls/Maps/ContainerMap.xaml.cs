@@ -351,9 +351,9 @@ namespace Norrerex.Sit.Mobile.Controls.Maps
                     mapView.Polylines.Add(item);
                 }
 
-                // The highlighted route lives in mapView.Polylines but not in Polylines, so this
-                // pass also removes it whenever Polylines changes.
-                var notDeleted = mapView.Polylines.ExceptPolylines(Polylines);
+                // The highlighted route lives in mapView.Polylines but not in Polylines, so it is
+                // kept out of this pass; DrawSelectedPolyline removes it.
+                var notDeleted = mapView.Polylines.ExceptPolylines(Polylines).Where(item => item != SelectedPolyline);
 
                 foreach (var item in notDeleted)
                 {

@@ -289,7 +289,8 @@ namespace Norrerex.Sit.Mobile.Controls.Maps
             });
 
             // Get value needed to load
-            ApiResponse<IEnumerable<string>> responses = await _serverService.Get<string>(Routes, false, false);
+            var routes = Routes;
+            ApiResponse<IEnumerable<string>> responses = await _serverService.Get<string>(routes, false, false);
 
             // Init control
             List<ContentView> views = new List<ContentView>();
@@ -317,10 +318,12 @@ namespace Norrerex.Sit.Mobile.Controls.Maps
                 views.Add(view);
             }
 
-            // Change view with all value load
+            // Change view with all value load, unless the routes changed during the load: the
+            // newer selection's cards win, whichever answers last.
             Device.BeginInvokeOnMainThread(() =>
             {
-                LoadCardItems(views);
+                if (routes == Routes)
+                    LoadCardItems(views);
             });
         }
 

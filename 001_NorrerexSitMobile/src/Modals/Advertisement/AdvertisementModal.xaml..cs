@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using System.Linq;
 using Norrerex.Sit.Mobile.Autofac;
 using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -29,7 +31,9 @@ namespace Norrerex.Sit.Mobile.Modals.Advertisement
             {
                 Device.StartTimer(TimeSpan.FromMilliseconds(durantion * 1000), 
                     () => {
-                        vm.CloseModal();
+                        // Only while this ad is still shown: the user may have closed it already.
+                        if (PopupNavigation.Instance.PopupStack.Contains(this))
+                            vm.CloseModal();
                         // Returning false makes the close run once.
                         return false; // True = Repeat again, False = Stop the timer
                     });

@@ -86,8 +86,9 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
                     {
                         location = await _geolocalisation.GetLocationAsync(request);
                     }
-                    // Stores the result for the fallback path, even when it is null.
-                    _settingService.LastLocation = location;
+                    // Stores the result for the fallback path; no fix keeps the one stored.
+                    if (location != null)
+                        _settingService.LastLocation = location;
                 }
                 catch (Exception)
                 {
