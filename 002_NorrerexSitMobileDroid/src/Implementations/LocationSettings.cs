@@ -27,6 +27,8 @@ namespace Norrerex.Sit.Mobile.Droid.Implementations
             var result = LocationServices.GetSettingsClient(CrossCurrentActivity.Current.Activity);
 
             result.CheckLocationSettings(builder.Build()).AddOnFailureListener(CrossCurrentActivity.Current.Activity, new StartLocationUpdatesOnFailureListener { Activity = CrossCurrentActivity.Current.Activity });
+            // The settings client does the check; the client connected above is not kept.
+            googleApiClient.Disconnect();
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Norrerex.Sit.Mobile.Droid.Renderer
         {
             OnTouchEvent(e);
 
-            return base.OnInterceptHoverEvent(e);
+            return base.OnInterceptTouchEvent(e);
         }
     }
 }

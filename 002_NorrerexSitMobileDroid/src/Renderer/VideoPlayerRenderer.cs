@@ -14,6 +14,7 @@ namespace Norrerex.Sit.Mobile.Droid.Renderer
     public class VideoPlayerRenderer : ViewRenderer<VideoPlayer, NativeView>, MediaPlayer.IOnPreparedListener, TextureView.ISurfaceTextureListener, MediaPlayer.IOnCompletionListener
     {
         private MediaPlayer _mediaPlayer;
+        private Surface _surface;
         private int _screenHight, _screenWidth;
         private string _videoPath;
         private TextureView _videoview;
@@ -41,8 +42,8 @@ namespace Norrerex.Sit.Mobile.Droid.Renderer
             _mediaPlayer = new MediaPlayer();
             _mediaPlayer.SetOnPreparedListener(this);
             _mediaPlayer.SetOnCompletionListener(this);
-            var surface = new Surface(surfaceTexture);
-            _mediaPlayer.SetSurface(surface);
+            _surface = new Surface(surfaceTexture);
+            _mediaPlayer.SetSurface(_surface);
             _mediaPlayer.SetDataSource(Context, Android.Net.Uri.Parse(_videoPath));
             _mediaPlayer.Prepare();
             _mediaPlayer.Start();
@@ -55,8 +56,10 @@ namespace Norrerex.Sit.Mobile.Droid.Renderer
                 _mediaPlayer.Stop();
                 _mediaPlayer.Release();
             }
+            _surface?.Release();
 
-            return false;
+            // True: the TextureView releases the SurfaceTexture.
+            return true;
         }
 
         public void OnSurfaceTextureSizeChanged(SurfaceTexture surface, int width, int height)
@@ -97,7 +100,7 @@ namespace Norrerex.Sit.Mobile.Droid.Renderer
             base.OnElementPropertyChanged(sender, e);
             if (e.PropertyName == "Source" && _videoPath == null)
             {
-                if (Element.Source?.Uri != string.Empty)
+                if (!string.IsNullOrEmpty(Element.Source?.Uri))
                 {
                     _videoPath = Element.Source.Uri;
                     _videoview = new TextureView(Context);
@@ -113,7 +116,7 @@ namespace Norrerex.Sit.Mobile.Droid.Renderer
 
         private void SetVideoSize(int currentViewWidth, int currentViewHeight)
         {
-            if (!_videoview.IsAvailable) return;
+            if (_videoview == null || !_videoview.IsAvailable) return;
             var videoRatio = (float)_mediaPlayer.VideoWidth / _mediaPlayer.VideoHeight;
             var screenRatio = (float)currentViewWidth / currentViewHeight;
             var lp = _videoview.LayoutParameters;
