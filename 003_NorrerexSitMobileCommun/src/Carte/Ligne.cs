@@ -15,9 +15,7 @@ namespace Norrerex.Sit.Mobile.Commun.Carte
             // Copies the points into a new list, so the caller's sequence is enumerated once.
             Points = points.ToList();
             CouleurChaussee = couleurChaussee;
-            // The postfix increment changes only the parameter, so ZIndex equals the value passed
-            // in.
-            ZIndex = zIndex++;
+            ZIndex = zIndex;
             // Stroke width comes from the colour, so couleurChaussee must not be null.
             StrokeWidth = couleurChaussee.LineWidth;
             Categorie = categorie;
