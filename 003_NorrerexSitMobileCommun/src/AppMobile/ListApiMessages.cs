@@ -7,9 +7,9 @@ namespace Norrerex.Sit.Mobile.Commun.AppMobile
         /// <summary>
         /// True when any message has the given error type.
         /// </summary>
-        public bool Contain(ErrorTypes x)
+        public bool Contain(ErrorTypes errorType)
         {
-            return Exists(message => message.ErrorTypes == x);
+            return Exists(message => message.ErrorTypes == errorType);
         }
     }
 }

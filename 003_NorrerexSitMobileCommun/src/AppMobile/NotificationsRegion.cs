@@ -27,7 +27,7 @@ namespace Norrerex.Sit.Mobile.Commun.AppMobile
         /// <summary>
         /// Links both ways: the view model gets this region and the same routes list.
         /// </summary>
-        public void AddViewMode(IRegionsAccordionViewModel viewModel)
+        public void AddViewModel(IRegionsAccordionViewModel viewModel)
         {
             ViewModel = viewModel;
             ViewModel.Region = this;

@@ -90,7 +90,7 @@ namespace Norrerex.Sit.Mobile.ViewModels.Notifications
                 {
                     // Each region receives its own accordion view model, all sharing the same
                     // notification setting service.
-                    response.Data.ForEach(list => list.AddViewMode(new RegionsAccordionViewModel(_notificationSettingService)));
+                    response.Data.ForEach(list => list.AddViewModel(new RegionsAccordionViewModel(_notificationSettingService)));
                     Regions = response.Data;
                     IsLoading = false;
                 });
