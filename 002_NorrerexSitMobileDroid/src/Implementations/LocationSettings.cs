@@ -24,9 +24,9 @@ namespace Norrerex.Sit.Mobile.Droid.Implementations
             LocationSettingsRequest.Builder builder = new LocationSettingsRequest.Builder().AddLocationRequest(locationRequest);
             builder.SetAlwaysShow(true);
 
-            var result = LocationServices.GetSettingsClient(CrossCurrentActivity.Current.Activity);
+            var settingsClient = LocationServices.GetSettingsClient(CrossCurrentActivity.Current.Activity);
 
-            result.CheckLocationSettings(builder.Build()).AddOnFailureListener(CrossCurrentActivity.Current.Activity, new StartLocationUpdatesOnFailureListener { Activity = CrossCurrentActivity.Current.Activity });
+            settingsClient.CheckLocationSettings(builder.Build()).AddOnFailureListener(CrossCurrentActivity.Current.Activity, new StartLocationUpdatesOnFailureListener { Activity = CrossCurrentActivity.Current.Activity });
             // The settings client does the check; the client connected above is not kept.
             googleApiClient.Disconnect();
         }

@@ -25,9 +25,9 @@ namespace Norrerex.Sit.Mobile.Droid.Implementations
 
         public void Subscribe(IModalService modalService, INavigationService navigationService)
         {
-            MessagingCenter.Subscribe<MainActivity, string[]>(this, ConstantesMobile.BroadcastNotification, (y,x) =>
+            MessagingCenter.Subscribe<MainActivity, string[]>(this, ConstantesMobile.BroadcastNotification, (sender, notification) =>
             {
-                Receive(modalService, navigationService, new NotificationMessageReceivedEventArgs() { Data = new Dictionary<string, string> { { ConstantesMobile.IdNotificationKey, x[ConstantesMobile.IdBroadcastKey] }, { ConstantesMobile.TypeNotificationKey, x[ConstantesMobile.TypeBroadcastKey] } } });
+                Receive(modalService, navigationService, new NotificationMessageReceivedEventArgs() { Data = new Dictionary<string, string> { { ConstantesMobile.IdNotificationKey, notification[ConstantesMobile.IdBroadcastKey] }, { ConstantesMobile.TypeNotificationKey, notification[ConstantesMobile.TypeBroadcastKey] } } });
                 MessagingCenter.Unsubscribe<string[]>(this, ConstantesMobile.BroadcastNotification);
                 return;
             });

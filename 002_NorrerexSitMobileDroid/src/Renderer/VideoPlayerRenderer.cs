@@ -18,7 +18,7 @@ namespace Norrerex.Sit.Mobile.Droid.Renderer
         private int _screenHight, _screenWidth;
         private string _videoPath;
         private TextureView _videoview;
-        private VideoPlayer _ws;
+        private VideoPlayer _videoPlayer;
 
         public VideoPlayerRenderer(Context context) : base(context)
         {
@@ -83,7 +83,7 @@ namespace Norrerex.Sit.Mobile.Droid.Renderer
         {
             base.OnElementChanged(e);
             if (e.NewElement == null) return;
-            _ws = e.NewElement;
+            _videoPlayer = e.NewElement;
             if (Element.Source == null) return;
             _videoPath = Element.Source.Uri;
             _videoview = new TextureView(Context);
