@@ -3,6 +3,7 @@ using Android.Content;
 using Android.Locations;
 using Plugin.CurrentActivity;
 using Xamarin.Forms;
+using MobileConstantes = Norrerex.Sit.Mobile.Configs.Constantes;
 
 namespace Norrerex.Sit.Mobile.Droid.Implementations
 {
@@ -23,7 +24,7 @@ namespace Norrerex.Sit.Mobile.Droid.Implementations
         private void SendGpsProviderStatut()
         {
             MessagingCenter.Send(LocationManager.FromContext(CrossCurrentActivity.Current.AppContext)
-                .IsProviderEnabled(LocationManager.GpsProvider).ToString(), "BroadcastReceiver");
+                .IsProviderEnabled(LocationManager.GpsProvider).ToString(), MobileConstantes.BroadcastReceiver);
         }
     }
 }
