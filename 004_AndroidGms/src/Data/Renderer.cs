@@ -5,7 +5,7 @@ using Android.Graphics;
 using AndroidX.Collection;
 using Java.Lang;
 using Android.Gms.Data.GeoJson;
-using Android.Gms.Data.Klm;
+using Android.Gms.Data.Kml;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Android.Content;
@@ -214,7 +214,7 @@ namespace Android.Gms.Data {
 		/// <summary>
 		/// Read-only view of the KML containers as a list.
 		/// </summary>
-		public virtual global::System.Collections.Generic.IList<global::Android.Gms.Data.Klm.KmlContainer> ContainerList
+		public virtual global::System.Collections.Generic.IList<global::Android.Gms.Data.Kml.KmlContainer> ContainerList
 		{
 			[Register ("getContainerList", "()Ljava/util/ArrayList;", "GetGetContainerListHandler")]
 			get {
@@ -223,9 +223,9 @@ namespace Android.Gms.Data {
 				// Same dispatch split as AllFeatures: a virtual call for the exact type, a
 				// non-virtual call to the Java base for a subclass.
 				if (GetType () == ThresholdType)
-					return global::Android.Runtime.JavaList<global::Android.Gms.Data.Klm.KmlContainer>.FromJniHandle (global::Android.Runtime.JNIEnv.CallObjectMethod (Handle, id_getContainerList), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::Android.Gms.Data.Kml.KmlContainer>.FromJniHandle (global::Android.Runtime.JNIEnv.CallObjectMethod (Handle, id_getContainerList), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Android.Runtime.JavaList<global::Android.Gms.Data.Klm.KmlContainer>.FromJniHandle (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "getContainerList", "()Ljava/util/ArrayList;")), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaList<global::Android.Gms.Data.Kml.KmlContainer>.FromJniHandle (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "getContainerList", "()Ljava/util/ArrayList;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -242,7 +242,7 @@ namespace Android.Gms.Data {
 		static IntPtr n_GetContainerList (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Android.Gms.Data.Renderer __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Renderer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return global::Android.Runtime.JavaList<global::Android.Gms.Data.Klm.KmlContainer>.ToLocalJniHandle (__this.ContainerList);
+			return global::Android.Runtime.JavaList<global::Android.Gms.Data.Kml.KmlContainer>.ToLocalJniHandle (__this.ContainerList);
 		}
 
 		static Delegate cb_getDefaultLineStringStyle;
@@ -396,16 +396,16 @@ namespace Android.Gms.Data {
 		/// <summary>
 		/// Maps each KML ground overlay to the map GroundOverlay object it corresponds to.
 		/// </summary>
-		public virtual global::System.Collections.Generic.IDictionary<global::Android.Gms.Data.Klm.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay> GroundOverlayMap
+		public virtual global::System.Collections.Generic.IDictionary<global::Android.Gms.Data.Kml.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay> GroundOverlayMap
 		{
 			[Register ("getGroundOverlayMap", "()Ljava/util/HashMap;", "GetGetGroundOverlayMapHandler")]
 			get {
 				if (id_getGroundOverlayMap == IntPtr.Zero)
 					id_getGroundOverlayMap = JNIEnv.GetMethodID (class_ref, "getGroundOverlayMap", "()Ljava/util/HashMap;");
 				if (GetType () == ThresholdType)
-					return global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Klm.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay>.FromJniHandle (global::Android.Runtime.JNIEnv.CallObjectMethod (Handle, id_getGroundOverlayMap), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Kml.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay>.FromJniHandle (global::Android.Runtime.JNIEnv.CallObjectMethod (Handle, id_getGroundOverlayMap), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Klm.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay>.FromJniHandle (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "getGroundOverlayMap", "()Ljava/util/HashMap;")), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Kml.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay>.FromJniHandle (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "getGroundOverlayMap", "()Ljava/util/HashMap;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -422,7 +422,7 @@ namespace Android.Gms.Data {
 		static IntPtr n_GetGroundOverlayMap (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Android.Gms.Data.Renderer __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Renderer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Klm.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay>.ToLocalJniHandle (__this.GroundOverlayMap);
+			return global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Kml.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay>.ToLocalJniHandle (__this.GroundOverlayMap);
 		}
 
 		static Delegate cb_hasFeatures;
@@ -679,16 +679,16 @@ namespace Android.Gms.Data {
 		/// Maps style IDs to KML styles. ClearStylesRenderer and PutStyles act on the Java side of
 		/// this data.
 		/// </summary>
-		public virtual global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Klm.KmlStyle> StylesRenderer
+		public virtual global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Kml.KmlStyle> StylesRenderer
 		{
 			[Register ("getStylesRenderer", "()Ljava/util/HashMap;", "GetGetStylesRendererHandler")]
 			get {
 				if (id_getStylesRenderer == IntPtr.Zero)
 					id_getStylesRenderer = JNIEnv.GetMethodID (class_ref, "getStylesRenderer", "()Ljava/util/HashMap;");
 				if (GetType () == ThresholdType)
-					return global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Klm.KmlStyle>.FromJniHandle (global::Android.Runtime.JNIEnv.CallObjectMethod (Handle, id_getStylesRenderer), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Kml.KmlStyle>.FromJniHandle (global::Android.Runtime.JNIEnv.CallObjectMethod (Handle, id_getStylesRenderer), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Klm.KmlStyle>.FromJniHandle (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "getStylesRenderer", "()Ljava/util/HashMap;")), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Kml.KmlStyle>.FromJniHandle (global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "getStylesRenderer", "()Ljava/util/HashMap;")), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -702,7 +702,7 @@ namespace Android.Gms.Data {
 		static IntPtr n_GetStylesRenderer (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Android.Gms.Data.Renderer __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Renderer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			return global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Klm.KmlStyle>.ToLocalJniHandle (__this.StylesRenderer);
+			return global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Kml.KmlStyle>.ToLocalJniHandle (__this.StylesRenderer);
 		}
 
 		static Delegate cb_getValues;
@@ -833,7 +833,7 @@ namespace Android.Gms.Data {
 		/// visibility flag.
 		/// </summary>
 		[Register ("addKmlPlacemarkToMap", "(Lcom/google/maps/android/data/kml/KmlPlacemark;Lcom/google/maps/android/data/Geometry;Lcom/google/maps/android/data/kml/KmlStyle;Lcom/google/maps/android/data/kml/KmlStyle;Z)Ljava/lang/Object;", "GetAddKmlPlacemarkToMap_Lcom_google_maps_android_data_kml_KmlPlacemark_Lcom_google_maps_android_data_Geometry_Lcom_google_maps_android_data_kml_KmlStyle_Lcom_google_maps_android_data_kml_KmlStyle_ZHandler")]
-		protected virtual unsafe global::Java.Lang.Object AddKmlPlacemarkToMap (global::Android.Gms.Data.Klm.KmlPlacemark placemark, global::Android.Gms.Data.IGeometry geometry, global::Android.Gms.Data.Klm.KmlStyle style, global::Android.Gms.Data.Klm.KmlStyle inlineStyle, bool isVisible)
+		protected virtual unsafe global::Java.Lang.Object AddKmlPlacemarkToMap (global::Android.Gms.Data.Kml.KmlPlacemark placemark, global::Android.Gms.Data.IGeometry geometry, global::Android.Gms.Data.Kml.KmlStyle style, global::Android.Gms.Data.Kml.KmlStyle inlineStyle, bool isVisible)
 		{
 			if (id_addKmlPlacemarkToMap_Lcom_google_maps_android_data_kml_KmlPlacemark_Lcom_google_maps_android_data_Geometry_Lcom_google_maps_android_data_kml_KmlStyle_Lcom_google_maps_android_data_kml_KmlStyle_Z == IntPtr.Zero)
 				id_addKmlPlacemarkToMap_Lcom_google_maps_android_data_kml_KmlPlacemark_Lcom_google_maps_android_data_Geometry_Lcom_google_maps_android_data_kml_KmlStyle_Lcom_google_maps_android_data_kml_KmlStyle_Z = JNIEnv.GetMethodID (class_ref, "addKmlPlacemarkToMap", "(Lcom/google/maps/android/data/kml/KmlPlacemark;Lcom/google/maps/android/data/Geometry;Lcom/google/maps/android/data/kml/KmlStyle;Lcom/google/maps/android/data/kml/KmlStyle;Z)Ljava/lang/Object;");
@@ -867,10 +867,10 @@ namespace Android.Gms.Data {
 		static IntPtr n_AddKmlPlacemarkToMap_Lcom_google_maps_android_data_kml_KmlPlacemark_Lcom_google_maps_android_data_Geometry_Lcom_google_maps_android_data_kml_KmlStyle_Lcom_google_maps_android_data_kml_KmlStyle_Z (IntPtr jnienv, IntPtr native__this, IntPtr native_placemark, IntPtr native_geometry, IntPtr native_style, IntPtr native_inlineStyle, bool isVisible)
 		{
 			global::Android.Gms.Data.Renderer __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Renderer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Android.Gms.Data.Klm.KmlPlacemark placemark = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Klm.KmlPlacemark> (native_placemark, JniHandleOwnership.DoNotTransfer);
+			global::Android.Gms.Data.Kml.KmlPlacemark placemark = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Kml.KmlPlacemark> (native_placemark, JniHandleOwnership.DoNotTransfer);
 			global::Android.Gms.Data.IGeometry geometry = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.IGeometry> (native_geometry, JniHandleOwnership.DoNotTransfer);
-			global::Android.Gms.Data.Klm.KmlStyle style = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Klm.KmlStyle> (native_style, JniHandleOwnership.DoNotTransfer);
-			global::Android.Gms.Data.Klm.KmlStyle inlineStyle = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Klm.KmlStyle> (native_inlineStyle, JniHandleOwnership.DoNotTransfer);
+			global::Android.Gms.Data.Kml.KmlStyle style = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Kml.KmlStyle> (native_style, JniHandleOwnership.DoNotTransfer);
+			global::Android.Gms.Data.Kml.KmlStyle inlineStyle = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Kml.KmlStyle> (native_inlineStyle, JniHandleOwnership.DoNotTransfer);
 			global::Java.Lang.Object __ret = __this.AddKmlPlacemarkToMap (placemark, geometry, style, inlineStyle, isVisible);
 			return global::Android.Runtime.JNIEnv.ToLocalJniHandle (__ret);
 		}
@@ -1008,14 +1008,14 @@ namespace Android.Gms.Data {
 		/// the styles.
 		/// </summary>
 		[Register ("assignStyleMap", "(Ljava/util/HashMap;Ljava/util/HashMap;)V", "GetAssignStyleMap_Ljava_util_HashMap_Ljava_util_HashMap_Handler")]
-		public virtual unsafe void AssignStyleMap (global::System.Collections.Generic.IDictionary<string, string> styleMap, global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Klm.KmlStyle> styles)
+		public virtual unsafe void AssignStyleMap (global::System.Collections.Generic.IDictionary<string, string> styleMap, global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Kml.KmlStyle> styles)
 		{
 			if (id_assignStyleMap_Ljava_util_HashMap_Ljava_util_HashMap_ == IntPtr.Zero)
 				id_assignStyleMap_Ljava_util_HashMap_Ljava_util_HashMap_ = JNIEnv.GetMethodID (class_ref, "assignStyleMap", "(Ljava/util/HashMap;Ljava/util/HashMap;)V");
 			// Both marshalled handles are created before the try. If the second conversion throws,
 			// the first local reference is not released by the finally.
 			var native_styleMap = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (styleMap);
-			var native_styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Klm.KmlStyle>.ToLocalJniHandle (styles);
+			var native_styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Kml.KmlStyle>.ToLocalJniHandle (styles);
 			try {
 				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_assignStyleMap_Ljava_util_HashMap_Ljava_util_HashMap_, new JValue (native_styleMap), new JValue (native_styles));
@@ -1046,7 +1046,7 @@ namespace Android.Gms.Data {
 		{
 			global::Android.Gms.Data.Renderer __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Renderer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::System.Collections.Generic.IDictionary<string, string> styleMap = global::Android.Runtime.JavaDictionary<string, string>.FromJniHandle (native_styleMap, JniHandleOwnership.DoNotTransfer);
-			global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Klm.KmlStyle> styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Klm.KmlStyle>.FromJniHandle (native_styles, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Kml.KmlStyle> styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Kml.KmlStyle>.FromJniHandle (native_styles, JniHandleOwnership.DoNotTransfer);
 			__this.AssignStyleMap (styleMap, styles);
 		}
 
@@ -1225,7 +1225,7 @@ namespace Android.Gms.Data {
 		{
 			global::Android.Gms.Data.Renderer __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Renderer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string styleId = global::Android.Runtime.JNIEnv.GetString (native_styleId, JniHandleOwnership.DoNotTransfer);
-			global::Android.Gms.Data.Klm.KmlStyle __ret = __this.GetPlacemarkStyle (styleId);
+			global::Android.Gms.Data.Kml.KmlStyle __ret = __this.GetPlacemarkStyle (styleId);
 			return global::Android.Runtime.JNIEnv.ToLocalJniHandle (__ret);
 		}
 
@@ -1233,7 +1233,7 @@ namespace Android.Gms.Data {
 		/// Protected lookup of a KML style by its ID.
 		/// </summary>
 		[Register ("getPlacemarkStyle", "(Ljava/lang/String;)Lcom/google/maps/android/data/kml/KmlStyle;", "GetGetPlacemarkStyle_Ljava_lang_String_Handler")]
-		protected virtual unsafe global::Android.Gms.Data.Klm.KmlStyle GetPlacemarkStyle (string styleId)
+		protected virtual unsafe global::Android.Gms.Data.Kml.KmlStyle GetPlacemarkStyle (string styleId)
 		{
 			if (id_getPlacemarkStyle_Ljava_lang_String_ == IntPtr.Zero)
 				id_getPlacemarkStyle_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getPlacemarkStyle", "(Ljava/lang/String;)Lcom/google/maps/android/data/kml/KmlStyle;");
@@ -1246,9 +1246,9 @@ namespace Android.Gms.Data {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_styleId);
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<Android.Gms.Data.Klm.KmlStyle>(global::Android.Runtime.JNIEnv.CallObjectMethod (Handle, id_getPlacemarkStyle_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<Android.Gms.Data.Kml.KmlStyle>(global::Android.Runtime.JNIEnv.CallObjectMethod (Handle, id_getPlacemarkStyle_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<Android.Gms.Data.Klm.KmlStyle>(global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPlacemarkStyle", "(Ljava/lang/String;)Lcom/google/maps/android/data/kml/KmlStyle;"), __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<Android.Gms.Data.Kml.KmlStyle>(global::Android.Runtime.JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPlacemarkStyle", "(Ljava/lang/String;)Lcom/google/maps/android/data/kml/KmlStyle;"), __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// The temporary Java string is deleted in finally so that no local references pile
 				// up across repeated calls.
@@ -1453,12 +1453,12 @@ namespace Android.Gms.Data {
 		/// signature so they do not collide with the parameterless overload.
 		/// </summary>
 		[Register ("putStyles", "(Ljava/util/HashMap;)V", "GetPutStyles_Ljava_util_HashMap_Handler")]
-		public virtual unsafe void PutStyles (global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Klm.KmlStyle> styles)
+		public virtual unsafe void PutStyles (global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Kml.KmlStyle> styles)
 		{
 			if (id_putStyles_Ljava_util_HashMap_ == IntPtr.Zero)
 				id_putStyles_Ljava_util_HashMap_ = JNIEnv.GetMethodID (class_ref, "putStyles", "(Ljava/util/HashMap;)V");
 			// The marshalled map is a temporary local reference and is released in the finally.
-			var native_styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Klm.KmlStyle>.ToLocalJniHandle (styles);
+			var native_styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Kml.KmlStyle>.ToLocalJniHandle (styles);
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_styles);
@@ -1485,7 +1485,7 @@ namespace Android.Gms.Data {
 		static void n_PutStyles_Ljava_util_HashMap_ (IntPtr jnienv, IntPtr native__this, IntPtr native_styles)
 		{
 			global::Android.Gms.Data.Renderer __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Renderer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Klm.KmlStyle> styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Klm.KmlStyle>.FromJniHandle (native_styles, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Kml.KmlStyle> styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Kml.KmlStyle>.FromJniHandle (native_styles, JniHandleOwnership.DoNotTransfer);
 			__this.PutStyles (styles);
 		}
 
@@ -1618,17 +1618,17 @@ namespace Android.Gms.Data {
 		/// ArrayList, HashMap in that order.
 		/// </summary>
 		[Register ("storeData", "(Ljava/util/HashMap;Ljava/util/HashMap;Ljava/util/HashMap;Ljava/util/ArrayList;Ljava/util/HashMap;)V", "GetStoreData_Ljava_util_HashMap_Ljava_util_HashMap_Ljava_util_HashMap_Ljava_util_ArrayList_Ljava_util_HashMap_Handler")]
-		protected virtual unsafe void StoreData (global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Klm.KmlStyle> styles, global::System.Collections.Generic.IDictionary<string, string> styleMaps, global::System.Collections.Generic.IDictionary<global::Android.Gms.Data.Klm.KmlPlacemark, global::Java.Lang.Object> features, global::System.Collections.Generic.IList<global::Android.Gms.Data.Klm.KmlContainer> folders, global::System.Collections.Generic.IDictionary<global::Android.Gms.Data.Klm.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay> groundOverlays)
+		protected virtual unsafe void StoreData (global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Kml.KmlStyle> styles, global::System.Collections.Generic.IDictionary<string, string> styleMaps, global::System.Collections.Generic.IDictionary<global::Android.Gms.Data.Kml.KmlPlacemark, global::Java.Lang.Object> features, global::System.Collections.Generic.IList<global::Android.Gms.Data.Kml.KmlContainer> folders, global::System.Collections.Generic.IDictionary<global::Android.Gms.Data.Kml.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay> groundOverlays)
 		{
 			if (id_storeData_Ljava_util_HashMap_Ljava_util_HashMap_Ljava_util_HashMap_Ljava_util_ArrayList_Ljava_util_HashMap_ == IntPtr.Zero)
 				id_storeData_Ljava_util_HashMap_Ljava_util_HashMap_Ljava_util_HashMap_Ljava_util_ArrayList_Ljava_util_HashMap_ = JNIEnv.GetMethodID (class_ref, "storeData", "(Ljava/util/HashMap;Ljava/util/HashMap;Ljava/util/HashMap;Ljava/util/ArrayList;Ljava/util/HashMap;)V");
 			// All five conversions run before the try. A failure partway through leaves the
 			// earlier local references outside the finally.
-			var native_styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Klm.KmlStyle>.ToLocalJniHandle (styles);
+			var native_styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Kml.KmlStyle>.ToLocalJniHandle (styles);
 			var native_styleMaps = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (styleMaps);
-			var native_features = global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Klm.KmlPlacemark, global::Java.Lang.Object>.ToLocalJniHandle (features);
-			var native_folders = global::Android.Runtime.JavaList<global::Android.Gms.Data.Klm.KmlContainer>.ToLocalJniHandle (folders);
-			var native_groundOverlays = global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Klm.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay>.ToLocalJniHandle (groundOverlays);
+			var native_features = global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Kml.KmlPlacemark, global::Java.Lang.Object>.ToLocalJniHandle (features);
+			var native_folders = global::Android.Runtime.JavaList<global::Android.Gms.Data.Kml.KmlContainer>.ToLocalJniHandle (folders);
+			var native_groundOverlays = global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Kml.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay>.ToLocalJniHandle (groundOverlays);
 			try {
 				// The slots must stay in the signature order: styles, style maps, features,
 				// folders, ground overlays.
@@ -1673,11 +1673,11 @@ namespace Android.Gms.Data {
 		static void n_StoreData_Ljava_util_HashMap_Ljava_util_HashMap_Ljava_util_HashMap_Ljava_util_ArrayList_Ljava_util_HashMap_ (IntPtr jnienv, IntPtr native__this, IntPtr native_styles, IntPtr native_styleMaps, IntPtr native_features, IntPtr native_folders, IntPtr native_groundOverlays)
 		{
 			global::Android.Gms.Data.Renderer __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Data.Renderer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Klm.KmlStyle> styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Klm.KmlStyle>.FromJniHandle (native_styles, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IDictionary<string, global::Android.Gms.Data.Kml.KmlStyle> styles = global::Android.Runtime.JavaDictionary<string, global::Android.Gms.Data.Kml.KmlStyle>.FromJniHandle (native_styles, JniHandleOwnership.DoNotTransfer);
 			global::System.Collections.Generic.IDictionary<string, string> styleMaps = global::Android.Runtime.JavaDictionary<string, string>.FromJniHandle (native_styleMaps, JniHandleOwnership.DoNotTransfer);
-			global::System.Collections.Generic.IDictionary<global::Android.Gms.Data.Klm.KmlPlacemark, global::Java.Lang.Object> features = global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Klm.KmlPlacemark, global::Java.Lang.Object>.FromJniHandle (native_features, JniHandleOwnership.DoNotTransfer);
-			global::System.Collections.Generic.IList<global::Android.Gms.Data.Klm.KmlContainer> folders = global::Android.Runtime.JavaList<global::Android.Gms.Data.Klm.KmlContainer>.FromJniHandle (native_folders, JniHandleOwnership.DoNotTransfer);
-			global::System.Collections.Generic.IDictionary<global::Android.Gms.Data.Klm.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay> groundOverlays = global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Klm.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay>.FromJniHandle (native_groundOverlays, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IDictionary<global::Android.Gms.Data.Kml.KmlPlacemark, global::Java.Lang.Object> features = global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Kml.KmlPlacemark, global::Java.Lang.Object>.FromJniHandle (native_features, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IList<global::Android.Gms.Data.Kml.KmlContainer> folders = global::Android.Runtime.JavaList<global::Android.Gms.Data.Kml.KmlContainer>.FromJniHandle (native_folders, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IDictionary<global::Android.Gms.Data.Kml.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay> groundOverlays = global::Android.Runtime.JavaDictionary<global::Android.Gms.Data.Kml.KmlGroundOverlay, global::Android.Gms.Maps.Model.GroundOverlay>.FromJniHandle (native_groundOverlays, JniHandleOwnership.DoNotTransfer);
 			__this.StoreData (styles, styleMaps, features, folders, groundOverlays);
 		}
 

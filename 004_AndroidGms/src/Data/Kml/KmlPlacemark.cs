@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace Android.Gms.Data.Klm {
+namespace Android.Gms.Data.Kml {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.google.maps.android.data.kml']/class[@name='KmlPlacemark']"
 	[global::Android.Runtime.Register ("com/google/maps/android/data/kml/KmlPlacemark", DoNotGenerateAcw=true)]
 	public class KmlPlacemark : global::Android.Gms.Data.Feature {

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace Android.Gms.Data.Klm {
+namespace Android.Gms.Data.Kml {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.google.maps.android.data.kml']/class[@name='KmlContainer']"
 	[global::Android.Runtime.Register ("com/google/maps/android/data/kml/KmlContainer", DoNotGenerateAcw=true)]
 	public class KmlContainer : global::Java.Lang.Object {

@@ -1,7 +1,7 @@
 using System;
 using Android.Runtime;
 
-namespace Android.Gms.Data.Klm {
+namespace Android.Gms.Data.Kml {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.google.maps.android.data.kml']/class[@name='KmlStyle']"
 	[global::Android.Runtime.Register ("com/google/maps/android/data/kml/KmlStyle", DoNotGenerateAcw=true)]
 	public class KmlStyle : global::Java.Lang.Object {
