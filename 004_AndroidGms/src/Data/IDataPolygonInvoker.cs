@@ -150,9 +150,9 @@ namespace Android.Gms.Data
         static IntPtr n_GetGeometryType(IntPtr jnienv, IntPtr native__this)
         {
             IDataPolygon __this = global::Java.Lang.Object.GetObject<IDataPolygon>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            // The cast to IGeometry is needed because GeometryType is inherited from that
-            // interface. The Java string is a new local reference for the caller.
-            return JNIEnv.NewString(((IGeometry)__this).GeometryType);
+            // GeometryType is inherited from IGeometry, which IDataPolygon extends. The Java string
+            // is a new local reference for the caller.
+            return JNIEnv.NewString(__this.GeometryType);
         }
 #pragma warning restore 0169
 
@@ -181,7 +181,7 @@ namespace Android.Gms.Data
             IDataPolygon __this = global::Java.Lang.Object.GetObject<IDataPolygon>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             // The geometry object's type is not fixed, so it travels as a plain java.lang.Object
             // handle.
-            return (IntPtr)JNIEnv.ToLocalJniHandle(((IGeometry)__this).GeometryJavaObject());
+            return JNIEnv.ToLocalJniHandle(__this.GeometryJavaObject());
         }
 #pragma warning restore 0169
 

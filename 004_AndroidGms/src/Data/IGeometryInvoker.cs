@@ -106,7 +106,7 @@ namespace Android.Gms.Data
         static IntPtr n_GeometryJavaObject(IntPtr jnienv, IntPtr native__this)
         {
             IGeometry __this = global::Java.Lang.Object.GetObject<IGeometry>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            return (IntPtr)JNIEnv.ToLocalJniHandle(__this.GeometryJavaObject());
+            return JNIEnv.ToLocalJniHandle(__this.GeometryJavaObject());
         }
 #pragma warning restore 0169
 
