@@ -115,10 +115,9 @@ namespace Android.Gms.Data.GeoJson
                         ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getKey", "(Ljava/lang/Object;)Ljava/lang/Object;"),
                         __args),
                     JniHandleOwnership.TransferLocalRef);
-            var __retVal = __rm;
             // Keeps the argument's wrapper alive until the call has finished with its handle.
             GC.KeepAlive(value);
-            return __retVal;
+            return __rm;
         }
 
         static Delegate cb_put_Ljava_lang_Object_Ljava_lang_Object_;
@@ -169,13 +168,12 @@ namespace Android.Gms.Data.GeoJson
                         ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "put", "(Ljava/lang/Object;Ljava/lang/Object;)Ljava/lang/Object;"),
                         __args),
                     JniHandleOwnership.TransferLocalRef);
-            var __retVal = __rm;
             // The reference is deleted only after the result is wrapped, and it is skipped if the
             // call throws, because there is no finally here.
             JNIEnv.DeleteLocalRef(native_key);
             GC.KeepAlive(key);
             GC.KeepAlive(value);
-            return __retVal;
+            return __rm;
         }
 
         static Delegate cb_put_Ljava_lang_Object_Ljava_util_Collection_;
@@ -225,14 +223,13 @@ namespace Android.Gms.Data.GeoJson
                         ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "put", "(Ljava/lang/Object;Ljava/util/Collection;)Ljava/lang/Object;"),
                         __args),
                     JniHandleOwnership.TransferLocalRef);
-            var __retVal = __rm;
             JNIEnv.DeleteLocalRef(native_key);
             // Both local references are released in the same order they were made, after the
             // result is wrapped.
             JNIEnv.DeleteLocalRef(native_values);
             GC.KeepAlive(key);
             GC.KeepAlive(values);
-            return __retVal;
+            return __rm;
         }
 
         static Delegate cb_putAll_Ljava_util_Map_;
