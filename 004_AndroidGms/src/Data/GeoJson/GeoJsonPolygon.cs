@@ -300,16 +300,16 @@ namespace Android.Gms.Data.GeoJson
             {
                 // ToList copies each ring, so the result is a managed snapshot and later edits to
                 // it do not reach the Java object.
-                var g = new List<IList<LatLng>>
+                var rings = new List<IList<LatLng>>
                 {
                     OuterBoundaryCoordinates.ToList()
                 };
                 // An empty inner boundary list leaves only the outer ring in the result.
-                foreach (var geo in InnerBoundaryCoordinates)
+                foreach (var hole in InnerBoundaryCoordinates)
                 {
-                    g.Add(geo.ToList());
+                    rings.Add(hole.ToList());
                 }
-                return g;
+                return rings;
             }
         }
     }
