@@ -22,8 +22,8 @@ namespace Norrerex.Sit.Mobile.Controls.FilterTheme {
         #endregion
 
         #region CHAMPS private
-        private int _cols;
-        private int _rows;
+        private int _row;
+        private int _column;
         #endregion
 
         #region CONSTRUCTEURS
@@ -55,16 +55,15 @@ namespace Norrerex.Sit.Mobile.Controls.FilterTheme {
             var item = new FilterMutableButton {
                 BoutonTheme = boutonTheme
             };
-            // Grid.Children.Add takes column then row, so _rows is the column and _cols the row
-            // here. With three columns, items 0, 1, 2 fill row 0 and item 3 starts row 1 at column
-            // 0.
-            container.Children.Add(item, _rows, _cols);
+            // Grid.Children.Add takes column then row. With three columns, items 0, 1, 2 fill row 0
+            // and item 3 starts row 1 at column 0.
+            container.Children.Add(item, _column, _row);
 
-            _rows++;
+            _column++;
             // Wraps to the next row after every third button.
-            if ( _rows % _columns == 0 ) {
-                _rows = 0;
-                _cols++;
+            if ( _column % _columns == 0 ) {
+                _column = 0;
+                _row++;
             }
         }
 
@@ -89,8 +88,8 @@ namespace Norrerex.Sit.Mobile.Controls.FilterTheme {
         /// previous source's position.
         /// </summary>
         private void Init() {
-            _cols = 0;
-            _rows = 0;
+            _row = 0;
+            _column = 0;
 
             ItemsSource.CollectionChanged += ButtonAdded;
 
