@@ -18,14 +18,12 @@ namespace Norrerex.Sit.Mobile.Resources
         public BindingBase ProvideValue(IServiceProvider serviceProvider)
         {
             // Binds to the indexer on the shared helper, so text updates when the culture changes.
-            var binding = new Binding
+            return new Binding
             {
                 Mode = BindingMode.OneWay,
                 Path = $"[{Text}]",
                 Source = ResourceManagerHelper.Instance
             };
-
-            return binding;
         }
     }
 }
