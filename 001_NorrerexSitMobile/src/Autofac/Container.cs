@@ -180,7 +180,7 @@ namespace Norrerex.Sit.Mobile.Autofac
         private static void RegisterViews()
         {
             // CameraDetail
-            RegisterRoute("CameraDetail", typeof(CameraDetail));
+            RegisterRoute(Constantes.CameraDetailRoute, typeof(CameraDetail));
             RegisterRoute("About", typeof(About));
             RegisterRoute("FilterTheme", typeof(FilterTheme));
             RegisterRoute("Warnings", typeof(Warnings));

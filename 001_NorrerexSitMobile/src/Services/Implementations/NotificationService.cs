@@ -71,7 +71,7 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
                 }
 
                 _currentProfile.Langue = newLang.TwoLetterISOLanguageName;
-                await _serverService.Post<NotificationProfile>(_currentProfile, "RegisterDeviceNotification.ashx", true);
+                await _serverService.Post<NotificationProfile>(_currentProfile, Constantes.RegisterNotificationUrl, true);
             }
         }
 
@@ -99,7 +99,7 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
                 Langue = Constantes.Language
             };
 
-            await _serverService.Post<NotificationProfile>(_currentProfile, "RegisterDeviceNotification.ashx", true);
+            await _serverService.Post<NotificationProfile>(_currentProfile, Constantes.RegisterNotificationUrl, true);
             notificationsModel.Save(_settingService);
         }
 
@@ -118,7 +118,7 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
                 _currentProfile.AppId = installationId;
                 _currentProfile.IdAppareilMobile = installationId;
 
-                await _serverService.Post<NotificationProfile>(_currentProfile, "RegisterDeviceNotification.ashx", true);
+                await _serverService.Post<NotificationProfile>(_currentProfile, Constantes.RegisterNotificationUrl, true);
 
                 Analytics.TrackEvent(EventsConstantes.KeySaveCurrentNotificationProfile, new Dictionary<string, string>
                 {

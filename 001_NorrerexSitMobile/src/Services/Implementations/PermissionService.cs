@@ -2,6 +2,7 @@ using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
+using Norrerex.Sit.Mobile.Configs;
 using Norrerex.Sit.Mobile.Services.Interfaces;
 using Xamarin.Forms;
 using Norrerex.Sit.Mobile.Modals.NoGpsSetting;
@@ -26,7 +27,7 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
             // The handler reads GpsProviderChanged, which is assigned below; a message arriving
             // before construction finishes would hit a null subject. bool.Parse throws on anything
             // other than "true" or "false".
-            MessagingCenter.Subscribe<string>(this, "BroadcastReceiver", x =>
+            MessagingCenter.Subscribe<string>(this, Constantes.BroadcastReceiver, x =>
             {
                 GpsProviderChanged.OnNext(bool.Parse(x));
             });

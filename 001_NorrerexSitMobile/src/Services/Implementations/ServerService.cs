@@ -50,7 +50,7 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
                 : new HttpClient(httpClientHandler) {BaseAddress = new Uri(_config.ServerUrl)};
             // Asks for gzip bodies. The default handler decompresses gzip and deflate, while a
             // handler passed in by the caller has to decompress them itself.
-            _httpClient.DefaultRequestHeaders.AcceptEncoding.Add(new StringWithQualityHeaderValue("gzip"));
+            _httpClient.DefaultRequestHeaders.AcceptEncoding.Add(new StringWithQualityHeaderValue(Constantes.GZip));
         }
 
         public async Task CheckConnectivity()
@@ -161,7 +161,7 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
             {
                 var source = new CancellationTokenSource(TimeSpan.FromSeconds(Constantes.DownloadTimeout));
                 var self = $"{_httpClient.BaseAddress}/{path}";
-                var content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
+                var content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, Constantes.AppJson);
                 var result = await _httpClient.PostAsync(self, content, source.Token);
                 if (result.StatusCode != HttpStatusCode.OK)
                     throw new ServerException();

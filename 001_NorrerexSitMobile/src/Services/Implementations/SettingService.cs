@@ -158,7 +158,7 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
         public string SelectedWarningRegion { get; set; }
         public string TemplateKeyFavorites
         {
-            get => _settings.GetValueOrDefault<string>("TemplateKeyFavorites", "listTemplateFavorite");
+            get => _settings.GetValueOrDefault<string>("TemplateKeyFavorites", Constantes.ListTemplateFavorites);
             set => _settings.AddOrUpdateValue("TemplateKeyFavorites", value);
         }
 
@@ -166,10 +166,10 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
         {
             // The third argument is passed on to the settings store together with the key and
             // default.
-            get => JsonConvert.DeserializeObject<List<string>>(_settings.GetValueOrDefault("SavedFilters", JsonConvert.SerializeObject(Constantes.SavedFilters), "SavedCategories"));
+            get => JsonConvert.DeserializeObject<List<string>>(_settings.GetValueOrDefault("SavedFilters", JsonConvert.SerializeObject(Constantes.SavedFilters), Constantes.SavedCategories));
             set
             {
-                _settings.AddOrUpdateValue("SavedFilters", JsonConvert.SerializeObject(value), "SavedCategories");
+                _settings.AddOrUpdateValue("SavedFilters", JsonConvert.SerializeObject(value), Constantes.SavedCategories);
                 TrackFilters(value);
             }
         }

@@ -272,7 +272,7 @@ namespace Norrerex.Sit.Mobile.ViewModels.Flyout
             // since the last one, and it is not the first start. For example, last shown on day 1
             // at 10:00 means none before day 4 after 10:00.
             if (!apiResponse.ListApiMessages.Contain(ErrorTypes.NoAds) &&
-                _settingService.LastAdShowed.AddDays(3) < DateTime.Now &&
+                _settingService.LastAdShowed.AddDays(Constantes.DaysBeforeAd) < DateTime.Now &&
                 !_settingService.IsFirstStart)
             {
                 await _modalService.PushModalAsync(

@@ -2,6 +2,7 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
+using Norrerex.Sit.Mobile.Configs;
 using Norrerex.Sit.Mobile.Services.Interfaces;
 using Norrerex.Sit.Mobile.ViewModels.Favorites;
 using Norrerex.Sit.Mobile.Autofac;
@@ -53,7 +54,7 @@ namespace Norrerex.Sit.Mobile.Views.Favorites
             };
 
             // The toolbar icon shows the other layout, the one a tap switches to.
-            if (_settingService.TemplateKeyFavorites == "gridTemplateFavorite")
+            if (_settingService.TemplateKeyFavorites == Constantes.GridTemplateFavorites)
             {
                 _fontImageSource.Glyph = "\uf03a";
             }
@@ -123,16 +124,16 @@ namespace Norrerex.Sit.Mobile.Views.Favorites
                 FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["FontAwesomeSolid"]
             };
 
-            if (_settingService.TemplateKeyFavorites == "gridTemplateFavorite")
+            if (_settingService.TemplateKeyFavorites == Constantes.GridTemplateFavorites)
             {
-                BindableLayout.SetItemTemplate(flexLayout, (DataTemplate)base.Resources["listTemplateFavorite"]);
-                _settingService.TemplateKeyFavorites = "listTemplateFavorite";
+                BindableLayout.SetItemTemplate(flexLayout, (DataTemplate)base.Resources[Constantes.ListTemplateFavorites]);
+                _settingService.TemplateKeyFavorites = Constantes.ListTemplateFavorites;
                 _fontImageSource.Glyph = "\uf009";
             }
             else
             {
-                BindableLayout.SetItemTemplate(flexLayout, (DataTemplate)base.Resources["gridTemplateFavorite"]);
-                _settingService.TemplateKeyFavorites = "gridTemplateFavorite";
+                BindableLayout.SetItemTemplate(flexLayout, (DataTemplate)base.Resources[Constantes.GridTemplateFavorites]);
+                _settingService.TemplateKeyFavorites = Constantes.GridTemplateFavorites;
             }
 
             toolBar.SetValue(MenuItem.IconImageSourceProperty, _fontImageSource);
