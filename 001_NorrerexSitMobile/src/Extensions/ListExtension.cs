@@ -30,14 +30,14 @@ namespace Norrerex.Sit.Mobile.Extensions
             return returnValue;
         }
 
-        public static Polyline FindPolyline(this IEnumerable<Polyline> polylines, PolylineTag polylineId)
+        public static Polyline FindPolyline(this IEnumerable<Polyline> polylines, PolylineTag searchedTag)
         {
             foreach (var polyline in polylines)
             {
                 // A direct cast throws if a Tag is not a PolylineTag; a null Tag gives a null
                 // reference.
                 var polylineTag = (PolylineTag)polyline.Tag;
-                if (polylineTag.Id == polylineId.Id && polylineTag.TypeRoute == polylineId.TypeRoute)
+                if (polylineTag.Id == searchedTag.Id && polylineTag.TypeRoute == searchedTag.TypeRoute)
                     return polyline;
             }
             return null;

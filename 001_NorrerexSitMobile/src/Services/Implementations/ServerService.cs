@@ -69,22 +69,22 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
         public IObservable<ApiResponse<T>> Get<T>(string route, bool retry = false, bool cacheStrategy = false)
             => Observable.FromAsync(async () =>
             {
-                var self = $"{_httpClient.BaseAddress}/{route}";
+                var url = $"{_httpClient.BaseAddress}/{route}";
                 {
                     if (cacheStrategy)
                     {
                         // A cache hit returns at once without any request, so cached data is never
                         // refreshed before its 90-day expiry ends.
-                        if (_barrel.Exists(self))
+                        if (_barrel.Exists(url))
                         {
-                            return new ApiResponse<T>(_barrel.Get<T>(self));
+                            return new ApiResponse<T>(_barrel.Get<T>(url));
                         }
                     }
                 }
                 try
                 {
                     var source = new CancellationTokenSource(TimeSpan.FromSeconds(Constantes.DownloadTimeout));
-                    var result = await _httpClient.GetAsync(self, source.Token);
+                    var result = await _httpClient.GetAsync(url, source.Token);
                     if (result.StatusCode != HttpStatusCode.OK)
                         throw new ServerException();
                     // Plain bool and string results are read from the raw body with no ApiResponse
@@ -101,7 +101,7 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
                             apiResponse.ListApiMessages.Contain(ErrorTypes.ServerDown))
                             throw new ServerException(apiResponse.ListApiMessages);
                         if (cacheStrategy)
-                            _barrel.Add(self, apiResponse.Data, TimeSpan.FromDays(90));
+                            _barrel.Add(url, apiResponse.Data, TimeSpan.FromDays(90));
                         return apiResponse;
                     }
                 }
@@ -160,9 +160,9 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
             try
             {
                 var source = new CancellationTokenSource(TimeSpan.FromSeconds(Constantes.DownloadTimeout));
-                var self = $"{_httpClient.BaseAddress}/{path}";
+                var url = $"{_httpClient.BaseAddress}/{path}";
                 var content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, Constantes.AppJson);
-                var result = await _httpClient.PostAsync(self, content, source.Token);
+                var result = await _httpClient.PostAsync(url, content, source.Token);
                 if (result.StatusCode != HttpStatusCode.OK)
                     throw new ServerException();
 
@@ -188,10 +188,10 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
         {
             try
             {
-                var self = $"{_httpClient.BaseAddress}/{Constantes.ImageUrlStructurator(imageName)}";
-                if (_barrel.Exists(self))
+                var url = $"{_httpClient.BaseAddress}/{Constantes.ImageUrlStructurator(imageName)}";
+                if (_barrel.Exists(url))
                 {
-                    var barrelResponse = _barrel.Get<string>(self);
+                    var barrelResponse = _barrel.Get<string>(url);
                     return new ApiResponse<Tuple<string, BitmapDescriptor>>(
                         Tuple.Create(imageName,
                             MemoryStreamJsonConverter.ToBitmapDescriptor(imageName, barrelResponse)));
@@ -199,7 +199,7 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
 
                 var source = new CancellationTokenSource(TimeSpan.FromSeconds(Constantes.BitmapTimeout));
 
-                var result = await _httpClient.GetAsync(self, source.Token);
+                var result = await _httpClient.GetAsync(url, source.Token);
                 if (result.StatusCode != HttpStatusCode.OK)
                     throw new ServerException();
                 var stream = await result.Content.ReadAsStreamAsync();
@@ -209,7 +209,7 @@ namespace Norrerex.Sit.Mobile.Services.Implementations
                 // factory can still read.
                 var json = JsonConvert.SerializeObject(stream, Formatting.Indented, new JsonConverter[] { new MemoryStreamJsonConverter() });
 
-                _barrel.Add(self, json, TimeSpan.FromDays(90));
+                _barrel.Add(url, json, TimeSpan.FromDays(90));
 
                 return new ApiResponse<Tuple<string, BitmapDescriptor>>(
                     Tuple.Create(imageName,

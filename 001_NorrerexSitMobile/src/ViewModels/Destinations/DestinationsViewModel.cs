@@ -39,11 +39,11 @@ namespace Norrerex.Sit.Mobile.ViewModels.Destinations
             {
                 var destinationItem = destination as Destination;
                 // Only position, zoom and name are copied, and the same copy is what gets logged.
-                var Destination = new Destination { Lat = destinationItem.Lat, Long = destinationItem.Long, Zoom = destinationItem.Zoom, Name = destinationItem.Name };
-                _mapService.MoveToDestination(Destination);
+                var destinationCopy = new Destination { Lat = destinationItem.Lat, Long = destinationItem.Long, Zoom = destinationItem.Zoom, Name = destinationItem.Name };
+                _mapService.MoveToDestination(destinationCopy);
 
                 // The chosen destination is sent to analytics as JSON.
-                Analytics.TrackEvent(EventsConstantes.KeyDestinationClicked, new Dictionary<string, string> { { EventsConstantes.JsonValue, JsonConvert.SerializeObject(Destination) } });
+                Analytics.TrackEvent(EventsConstantes.KeyDestinationClicked, new Dictionary<string, string> { { EventsConstantes.JsonValue, JsonConvert.SerializeObject(destinationCopy) } });
 
                 BackCommand.Execute(null);
             });
@@ -71,12 +71,12 @@ namespace Norrerex.Sit.Mobile.ViewModels.Destinations
             {
                 var toReturn = new List<DestinationsGroup>();
 
-                var regionsTask = await _serverService.Get<List<Destination>>(Constantes.ApiRouteRegions, true, true);
-                var municipalitiesTask = await _serverService.Get<List<Destination>>(Constantes.ApiRouteMunicipalites, true, true);
+                var regionsResponse = await _serverService.Get<List<Destination>>(Constantes.ApiRouteRegions, true, true);
+                var municipalitiesResponse = await _serverService.Get<List<Destination>>(Constantes.ApiRouteMunicipalites, true, true);
 
                 // A response without data gives an empty group.
-                toReturn.Add(new DestinationsGroup(AppResources.Regions, (regionsTask.Data ?? new List<Destination>()).OrderBy(x => x.Name).ToList()));
-                toReturn.Add(new DestinationsGroup(AppResources.Municipalities, (municipalitiesTask.Data ?? new List<Destination>()).OrderBy(x => x.Name).ToList()));
+                toReturn.Add(new DestinationsGroup(AppResources.Regions, (regionsResponse.Data ?? new List<Destination>()).OrderBy(x => x.Name).ToList()));
+                toReturn.Add(new DestinationsGroup(AppResources.Municipalities, (municipalitiesResponse.Data ?? new List<Destination>()).OrderBy(x => x.Name).ToList()));
 
                 return toReturn;
             });

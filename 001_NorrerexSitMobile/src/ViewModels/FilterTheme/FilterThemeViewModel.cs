@@ -203,7 +203,7 @@ namespace Norrerex.Sit.Mobile.ViewModels.FilterTheme
             _serverService.Get<List<BoutonTheme>>(Constantes.ApiRouteThemes, true, true).Subscribe(
                 response =>
                 {
-                    var buf = new List<BoutonTheme>();
+                    var buttons = new List<BoutonTheme>();
                     // A response without data gives no buttons.
                     response.Data?.ForEach(boutonTheme =>
                     {
@@ -218,11 +218,11 @@ namespace Norrerex.Sit.Mobile.ViewModels.FilterTheme
                         // Buttons start from the saved filters; their commands only queue changes
                         // for Save, and Active is not updated here.
                         boutonTheme.Active = _settingService.SavedFilters.Contains(boutonTheme.Theme);
-                        buf.Add(boutonTheme);
+                        buttons.Add(boutonTheme);
                     });
                     // Set on every successful response, even if the list is empty.
                     HasFilters = true;
-                    ThemesButtons = buf;
+                    ThemesButtons = buttons;
                 });
         }
     }

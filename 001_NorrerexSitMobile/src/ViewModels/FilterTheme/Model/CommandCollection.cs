@@ -19,18 +19,18 @@ namespace Norrerex.Sit.Mobile.ViewModels.FilterTheme.Model
         /// A repeated call with the same Action changes nothing. A call with the opposite Action
         /// drops the pending entry, so an add followed by a remove cancels out.
         /// </summary>
-        public void AddOrRemove(string actionName, Action filtre)
+        public void AddOrRemove(string filter, Action action)
         {
-            if (ContainsKey(actionName))
+            if (ContainsKey(filter))
             {
-                if (this[actionName] == filtre)
+                if (this[filter] == action)
                     return;
 
-                Remove(actionName);
+                Remove(filter);
             }
             else
             {
-                Add(actionName, filtre);
+                Add(filter, action);
             }
         }
 
