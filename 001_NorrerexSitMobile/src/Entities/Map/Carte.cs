@@ -22,8 +22,6 @@ namespace Norrerex.Sit.Mobile.Entities.Map
 
         public async Task<IDictionary<string, BitmapDescriptor>> GetIcons()
         {
-            // Not used; the returned dictionary comes from GetPictures.
-            var typePictos = new Dictionary<string, BitmapDescriptor>();
             var apiResponseCarte = await _serverService.Get<InfoCarte>(Constantes.ApiRouteCarte, true, true);
             // Icons are requested for every picto type listed in the map info, keyed by type name.
             var pictoNames = apiResponseCarte.Data.TypePictos.Select(x => x.TypePicto);
