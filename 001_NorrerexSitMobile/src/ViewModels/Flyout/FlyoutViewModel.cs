@@ -77,7 +77,6 @@ namespace Norrerex.Sit.Mobile.ViewModels.Flyout
                         {EventsConstantes.Id, EventsConstantes.ContactUs},
                     });
                 Shell.Current.FlyoutIsPresented = false;
-                ;
             });
 
             OpenWebSiteCommand = new Command(async () =>
@@ -91,7 +90,6 @@ namespace Norrerex.Sit.Mobile.ViewModels.Flyout
                 // Closes the side menu only after the browser call returns, so the menu stays open
                 // while the site is opening.
                 Shell.Current.FlyoutIsPresented = false;
-                ;
             });
 
             // The second lambda is the CanExecute check, so a null url leaves the command disabled
