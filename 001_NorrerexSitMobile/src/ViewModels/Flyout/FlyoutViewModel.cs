@@ -77,7 +77,6 @@ namespace Norrerex.Sit.Mobile.ViewModels.Flyout
                         {EventsConstantes.Id, EventsConstantes.ContactUs},
                     });
                 Shell.Current.FlyoutIsPresented = false;
-                ;
             });
 
             OpenWebSiteCommand = new Command(async () =>
@@ -91,7 +90,6 @@ namespace Norrerex.Sit.Mobile.ViewModels.Flyout
                 // Closes the side menu only after the browser call returns, so the menu stays open
                 // while the site is opening.
                 Shell.Current.FlyoutIsPresented = false;
-                ;
             });
 
             // The second lambda is the CanExecute check, so a null url leaves the command disabled
@@ -272,7 +270,7 @@ namespace Norrerex.Sit.Mobile.ViewModels.Flyout
             // since the last one, and it is not the first start. For example, last shown on day 1
             // at 10:00 means none before day 4 after 10:00.
             if (!apiResponse.ListApiMessages.Contain(ErrorTypes.NoAds) &&
-                _settingService.LastAdShowed.AddDays(3) < DateTime.Now &&
+                _settingService.LastAdShowed.AddDays(Constantes.DaysBeforeAd) < DateTime.Now &&
                 !_settingService.IsFirstStart)
             {
                 await _modalService.PushModalAsync(
