@@ -1,4 +1,5 @@
 using Norrerex.Sit.Mobile.Commun;
+using Norrerex.Sit.Mobile.Configs;
 using System;
 using System.Globalization;
 using System.Windows.Input;
@@ -28,7 +29,7 @@ namespace Norrerex.Sit.Mobile.Controls.Notifications
             InitializeComponent();
 
             // Only an exact fr-CA culture gets 24-hour times; fr-FR or en-CA still show 12-hour.
-            if (CultureInfo.CurrentCulture.Equals(CultureInfo.GetCultureInfo("fr-CA")))
+            if (CultureInfo.CurrentCulture.Equals(Constantes.FrenchCultureInfo))
             {
                 timePicker.Format = "HH:mm";
             }
